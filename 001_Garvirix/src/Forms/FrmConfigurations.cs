@@ -1,0 +1,304 @@
+using Garvirix.Common;
+using Garvirix.Domain;
+using Garvirix.Localizations;
+using Garvirix.Tools;
+
+namespace Garvirix.Forms;
+
+public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
+{
+    #region Konstruktor
+
+    public FrmConfigurations()
+    {
+        InitializeComponent();
+    }
+
+    #endregion
+
+    #region Form rutinat
+    private void FrmOptions_Load(object sender, EventArgs e)
+    {
+        // The language is applied before the title is set, so this localized title is the one that
+        // shows.
+        Localizations.LocalizationHelper.ApplyLanguage(this);
+        Text = Lang.Konfigurimet;
+        FillOptions();
+    }
+
+    public void FillOptions()
+    {
+        // Options arrive as strings. Flags are read through GetBool and written back as "1" or "0"
+        // in BtnSave_Click.
+        txtSubjekti.Text = OptionCache.GetValue(OptionType.B2NameSlogaFalderim);
+        txtSlogani.Text = OptionCache.GetValue(OptionType.B2NameSlogan);
+        txtFalenderimi.Text = OptionCache.GetValue(OptionType.B2NameFalderim);
+        txtPrenotimi.Text = OptionCache.GetValue(OptionType.B2NamePrenotim);
+        chbxEmail.Checked = OptionCache.GetBool(OptionType.B2EmailAvail);
+        txtEmail.Text = OptionCache.GetValue(OptionType.B2Email);
+        chbxMbyll.Checked = OptionCache.GetBool(OptionType.ButoniMbyll);
+        chbxMeslogan.Checked = OptionCache.GetBool(OptionType.B2avSlogan);
+        chbxMeflm.Checked = OptionCache.GetBool(OptionType.B2avFelderim);
+        chbxMepren.Checked = OptionCache.GetBool(OptionType.B2avPrenotim);
+        chbxMain.Checked = OptionCache.GetBool(OptionType.B2MainGridGroup);
+        chbxFatureTerheqje.Checked = OptionCache.GetBool(OptionType.B2FatureTerheqje);
+        chbxRandomOrderCode.Checked = OptionCache.GetBool(OptionType.B2FatureRandomOrderCode);
+        txtPrinterWidth.Text = OptionCache.GetValue(OptionType.B2PritPanelGjer);
+        chbxPrintFatureTot.Checked = OptionCache.GetBool(OptionType.B2PritFaturetotoht);
+        chbxPrintFaturePje.Checked = OptionCache.GetBool(OptionType.B2PritFaturapjesh);
+        chbxPritoPorosi.Checked = OptionCache.GetBool(OptionType.B2PritoFaturen);
+        chbxSalesDelete.Checked = OptionCache.GetBool(OptionType.B22SalesDel);
+        chbxTurniPrint.Checked = OptionCache.GetBool(OptionType.B2PrintKod);
+        chbxPrintimiQendror.Checked = Program.Settings.GetBool("PrintManager", false);
+        chbxMultiBill.Checked = OptionCache.GetBool(OptionType.MultiBill);
+        txtAddress.Text = OptionCache.GetValue(OptionType.Addresa);
+        chbxEUR.Checked = OptionCache.GetBool(OptionType.EUR);
+        chbxUSD.Checked = OptionCache.GetBool(OptionType.USD);
+        txtEUR.Text = OptionCache.GetValue(OptionType.EURValue);
+        txtUSD.Text = OptionCache.GetValue(OptionType.USDValue);
+        // CheckedChanged fires only when the value actually changes. A box loaded as unchecked
+        // raises no event, so the enabled state of each text field is synced here by hand.
+        txtSlogani.Enabled = chbxMeslogan.Checked;
+        txtFalenderimi.Enabled = chbxMeflm.Checked;
+        txtPrenotimi.Enabled = chbxMepren.Checked;
+        txtEmail.Enabled = chbxEmail.Checked;
+        txtEUR.Enabled = chbxEUR.Checked;
+        txtUSD.Enabled = chbxUSD.Checked;
+        cbxSales.Checked = OptionCache.GetBool(OptionType.FatureEShitjeve);
+        chbxStock.Checked = OptionCache.GetBool(OptionType.EjoStockNegativ);
+        chbxIsShop.Checked = OptionCache.GetBool(OptionType.IsMarket);
+        // The API URL is fixed here and locked, and FillOptions never reads the stored APIUrl
+        // option. Saving therefore always writes this constant.
+        txtAPIUrl.Text = "https://api.accounts.al";
+        txtAPIUrl.Enabled = false;
+        txtAPIKey.Text = OptionCache.GetValue(OptionType.APIKey);
+        txtAPISecret.Text = OptionCache.GetValue(OptionType.APISecret);
+        chbxFiscal.Checked = OptionCache.GetBool(OptionType.FiscalEnabled);
+
+        // A missing or unparsable stored value falls back to midnight today instead of failing the
+        // load.
+        if (TimeSpan.TryParse(OptionCache.GetValue(OptionType.StartHour), out TimeSpan time))
+        {
+            txtStartHour.Time = DateTime.Today.Add(time);
+        }
+        else
+        {
+            txtStartHour.Time = DateTime.Today;
+        }
+    }
+    #endregion
+
+    #region Butonat Form
+
+    private void BtnSave_Click(object sender, EventArgs e)
+    {
+        if (!ValidateData())
+        {
+            return;
+        }
+        bool partialServiceEnabled = chbxPrintimiQendror.Checked;
+        // This option is stored only in local settings, not in the server list below. It and the
+        // printer manager start or stop are applied before the server update, so they take effect
+        // even if that call later throws.
+        Program.Settings.Set("PrintManager", partialServiceEnabled ? "1" : "0", false);
+        if (partialServiceEnabled)
+        {
+            // The printer manager is started or stopped on every save, even when the box was not
+            // changed.
+            PrinterManager.Start();
+        }
+        else
+        {
+            PrinterManager.Stop();
+        }
+        // Each option is sent, including text from disabled fields, so unticking a box keeps its
+        // text on the server. The order here has no effect within this form.
+        OptionList list = new();
+        list.Add(new Option() { Type = OptionType.B2NameSlogaFalderim, Value = txtSubjekti.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.B2NameSlogan, Value = txtSlogani.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.B2NameFalderim, Value = txtFalenderimi.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.B2NamePrenotim, Value = txtPrenotimi.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.B2EmailAvail, Value = chbxEmail.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2Email, Value = txtEmail.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.ButoniMbyll, Value = chbxMbyll.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2avSlogan, Value = chbxMeslogan.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2avFelderim, Value = chbxMeflm.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2avPrenotim, Value = chbxMepren.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2MainGridGroup, Value = chbxMain.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2FatureTerheqje, Value = chbxFatureTerheqje.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2FatureRandomOrderCode, Value = chbxRandomOrderCode.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2PritPanelGjer, Value = txtPrinterWidth.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.B2PritFaturetotoht, Value = chbxPrintFatureTot.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2PritFaturapjesh, Value = chbxPrintFaturePje.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2PritoFaturen, Value = chbxPritoPorosi.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B22SalesDel, Value = chbxSalesDelete.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.B2PrintKod, Value = chbxTurniPrint.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.MultiBill, Value = chbxMultiBill.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.Addresa, Value = txtAddress.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.EUR, Value = chbxEUR.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.USD, Value = chbxUSD.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.EURValue, Value = txtEUR.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.USDValue, Value = txtUSD.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.FatureEShitjeve, Value = cbxSales.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.EjoStockNegativ, Value = chbxStock.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.IsMarket, Value = chbxIsShop.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.APIUrl, Value = txtAPIUrl.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.APIKey, Value = txtAPIKey.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.APISecret, Value = txtAPISecret.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.FiscalEnabled, Value = chbxFiscal.Checked ? "1" : "0" });
+        // This is written as hours and minutes only, so seconds are dropped. For example, 7:30
+        // becomes "07:30", which TimeSpan.TryParse in FillOptions reads back as 07:30:00.
+        list.Add(new Option() { Type = OptionType.StartHour, Value = txtStartHour.Time.TimeOfDay.ToString(@"hh\:mm") });
+        ApiClientV2.OptionUpdateList(list);
+        // The cache is reset only after the update call returns, so later reads fetch the saved
+        // values rather than the old cached ones. Swapping these two lines would let a read in
+        // between refill the cache with stale data.
+        OptionCache.Reset();
+        Close();
+    }
+
+    /// <summary>
+    /// Checks run in tab order and stop at the first failure, which gets the warning and the focus.
+    /// A text field is only required while its checkbox is ticked.
+    /// </summary>
+    private bool ValidateData()
+    {
+        if ((chbxMeslogan.Checked) && string.IsNullOrEmpty(txtSlogani.Text))
+        {
+            Program.ShowWarning(Lang.FillSlogan);
+            // The Save button carries DialogResult.Cancel, which the form takes on before this
+            // handler runs; resetting it to None is what keeps the dialog open so the user can
+            // correct the field. Each failing branch needs it.
+            DialogResult = DialogResult.None;
+            txtSlogani.Focus();
+            return false;
+        }
+        if ((chbxMeflm.Checked) && string.IsNullOrEmpty(txtFalenderimi.Text))
+        {
+            Program.ShowWarning(Lang.FillThanks);
+            DialogResult = DialogResult.None;
+            txtFalenderimi.Focus();
+            return false;
+        }
+        if ((chbxMepren.Checked) && string.IsNullOrEmpty(txtPrenotimi.Text))
+        {
+            Program.ShowWarning(Lang.FillBooking);
+            DialogResult = DialogResult.None;
+            txtPrenotimi.Focus();
+            return false;
+        }
+        if (chbxEmail.Checked)
+        {
+            if (string.IsNullOrEmpty(txtEmail.Text) || !txtEmail.Text.Contains('@') || !txtEmail.Text.Contains('.'))
+            {
+                Program.ShowWarning(Lang.FillEmail);
+                DialogResult = DialogResult.None;
+                txtEmail.Focus();
+                return false;
+            }
+        }
+        if (chbxFiscal.Checked)
+        {
+            // With fiscalization on, both the key and the secret must be non-empty. Focus goes to
+            // the key field even when only the secret is missing.
+            if (string.IsNullOrEmpty(txtAPIKey.Text) || string.IsNullOrEmpty(txtAPISecret.Text))
+            {
+                Program.ShowWarning(Lang.FiskalizimConfig);
+                DialogResult = DialogResult.None;
+                txtAPIKey.Focus();
+                return false;
+            }
+        }
+        return true;
+    }
+
+    private void ChbxMeslogan_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxMeslogan.Checked)
+        {
+            txtSlogani.Enabled = true;
+        }
+        else
+        {
+            txtSlogani.Enabled = false;
+        }
+    }
+
+    private void ChbxMeflm_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxMeflm.Checked)
+        {
+            txtFalenderimi.Enabled = true;
+        }
+        else
+        {
+            txtFalenderimi.Enabled = false;
+        }
+    }
+
+    private void ChbxMepren_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxMepren.Checked)
+        {
+            txtPrenotimi.Enabled = true;
+        }
+        else
+        {
+            txtPrenotimi.Enabled = false;
+        }
+    }
+
+    private void ChbxEmail_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxEmail.Checked)
+        {
+            txtEmail.Enabled = true;
+        }
+        else
+        {
+            txtEmail.Enabled = false;
+        }
+    }
+
+    private void BtnClose_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    protected override bool ProcessDialogKey(Keys keyData)
+    {
+        // Escape closes without saving only when no modifier key is held; other keys go on to the
+        // default handling.
+        if (ModifierKeys == Keys.None && keyData == Keys.Escape)
+        {
+            Close();
+            return true;
+        }
+        return base.ProcessDialogKey(keyData);
+    }
+
+    private void ChbxEUR_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxEUR.Checked)
+        {
+            txtEUR.Enabled = true;
+        }
+        else
+        {
+            txtEUR.Enabled = false;
+        }
+    }
+
+    private void ChbxUSD_CheckedChanged(object sender, EventArgs e)
+    {
+        if (chbxUSD.Checked)
+        {
+            txtUSD.Enabled = true;
+        }
+        else
+        {
+            txtUSD.Enabled = false;
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Accounts.SDK;
+
+public static class Hashing
+{
+    public static string CalculateHash<T>(ApiRequest<T> request, string apiKey, string apiSecret)
+    where T : IData
+    {
+        using (SHA1 sha1 = SHA1.Create())
+        {
+            string text = $"{request.Data.GetHashableData()}|{apiKey}|{apiSecret}";
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            byte[] array = sha1.ComputeHash(bytes);
+
+            var sb = new StringBuilder(array.Length * 2);
+
+            foreach (byte b in array)
+            {
+                sb.Append(b.ToString("X2").ToLower());
+            }
+
+            string calculatedHash = sb.ToString();
+
+            return calculatedHash;
+        }
+    }
+}
