@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Text.Json;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using Garvirix.Common;
 using Garvirix.Domain;
 using Garvirix.Localizations;
@@ -112,14 +113,14 @@ namespace Garvirix
 
                 // Options are read for every job, so a change on the server takes effect from the
                 // next job on.
-                bool activePrintoPorosi = OptionCache.GetBool(OptionType.PrintPorosi);
-                bool activePrintTerheqje = OptionCache.GetBool(OptionType.ActivePrintTerheqje);
-                bool activePrintOrderPartial = OptionCache.GetBool(OptionType.ActivePrintOrderPartial);
-                bool activeFiscal = OptionCache.GetBool(OptionType.ActiveFiscal);
+                bool activePrintoPorosi = OptionCache.GetBool(OptionType.PrintimFatureBanak);
+                bool activePrintTerheqje = OptionCache.GetBool(OptionType.PrintoFatureTerheqje);
+                bool activePrintOrderPartial = OptionCache.GetBool(OptionType.PrintimFatureCdoPorosi);
+                bool activeFiscal = OptionCache.GetBool(OptionType.FiskalizimiQendror);
 
                 // Partial job: JsonData holds only the lines being printed now, each with its own
                 // quantity and price.
-                if (item.PrintType == PrintType.PrintOrderPartial || item.PrintType == PrintType.PrintOrderPartialWithPrintoPorosi)
+                if (item.PrintType == PrintType.FaturePjesshme || item.PrintType == PrintType.FiskalePjeshme)
                 {
                     // A null or empty list prints nothing, but the job is still marked as printed
                     // further down.
@@ -156,7 +157,7 @@ namespace Garvirix
                     }
                 }
 
-                else if (item.PrintType == PrintType.PrintTotal || item.PrintType == PrintType.PrintTotalActiveFiscal)
+                else if (item.PrintType == PrintType.FatureTotale || item.PrintType == PrintType.FiskaleTotale)
                 {
                     if (activePrintoPorosi)
                     {
@@ -187,15 +188,15 @@ namespace Garvirix
                         PrintoTerheqje(sale);
 
                     // The plain bill prints when fiscal mode is off, whatever the job type, or
-                    // when the job asks for PrintTotal. With fiscal off, a PrintTotalActiveFiscal
+                    // when the job asks for FatureTotale. With fiscal off, a FiskaleTotale
                     // job also gets the plain bill.
-                    if (!activeFiscal || (activeFiscal && item.PrintType == PrintType.PrintTotal))
+                    if (!activeFiscal || (activeFiscal && item.PrintType == PrintType.FatureTotale))
                         PrintTotal(sale, saleDetails, user, table);
 
                     // The fiscal receipt prints only when fiscal mode is on and the job type is
-                    // PrintTotalActiveFiscal. The plain bill and the fiscal receipt are never both
+                    // FiskaleTotale. The plain bill and the fiscal receipt are never both
                     // printed for one job.
-                    if (activeFiscal && item.PrintType == PrintType.PrintTotalActiveFiscal)
+                    if (activeFiscal && item.PrintType == PrintType.FiskaleTotale)
                         PrintFiscal(sale, saleDetails);
                 }
 
@@ -274,7 +275,7 @@ namespace Garvirix
 
                 // The printer width option is stored as text in millimetres. If it does not parse,
                 // the exception is caught below and nothing is drawn.
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth));
+                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 // Converts millimetres to drawing units at 96 per inch, then takes off 10 for the
                 // right margin. For example, 80 mm × 96 / 25.4 ≈ 302.4, so the width is ≈ 292.4;
@@ -313,7 +314,7 @@ namespace Garvirix
                 int line = 10;
 
                 //COMPANY
-                string text = OptionCache.GetValue(OptionType.CompanyName);
+                string text = OptionCache.GetValue(OptionType.Subjekti);
                 SizeF size = e.Graphics.MeasureString(text, font4);
                 e.Graphics.DrawString(text, font4, Brushes.Black, (width / 2) - (size.Width / 2), line);
 
@@ -322,7 +323,7 @@ namespace Garvirix
                 if (OptionCache.GetBool(OptionType.PrintCompanyAddress))
                 {
                     line += 30;
-                    text = OptionCache.GetValue(OptionType.CompanyAddress);
+                    text = OptionCache.GetValue(OptionType.Adresa);
                     size = e.Graphics.MeasureString(text, font2);
                     e.Graphics.DrawString(text, font2, Brushes.Black, (width / 2) - (size.Width / 2), line);
                     line += 20;
@@ -405,12 +406,12 @@ namespace Garvirix
                 e.Graphics.DrawString(total.ToString("#,##0.##"), font3, Brushes.Black, width - size.Width, line);
 
                 //Multi-Currency
-                bool isEuroExchange = OptionCache.GetBool(OptionType.IsEuroExchange);
-                bool isUsdExchange = OptionCache.GetBool(OptionType.IsUsdExchange);
+                bool isEuroExchange = OptionCache.GetBool(OptionType.EUR);
+                bool isUsdExchange = OptionCache.GetBool(OptionType.USD);
                 // Both rates are parsed even when neither conversion is turned on. A rate that
                 // does not parse throws here, and the page stops drawing at this point.
-                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.EuroExchange));
-                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.UsdExchange));
+                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiEUR));
+                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiUSD));
                 if (isEuroExchange)
                 {
                     line += 20;
@@ -443,13 +444,13 @@ namespace Garvirix
                 if (OptionCache.GetBool(OptionType.PrintCompanyPhone))
                 {
                     line += 10;
-                    text = Convert.ToString(OptionCache.GetValue(OptionType.CompanyPhone));
+                    text = Convert.ToString(OptionCache.GetValue(OptionType.Telefon));
                     e.Graphics.DrawString(text, font5, Brushes.Black, width / 2 - e.Graphics.MeasureString(text, font5).Width / 2, line);
                 }
-                if (OptionCache.GetBool(OptionType.PrintCompanyEmail))
+                if (OptionCache.GetBool(OptionType.DergoEmailMbylljeTurni))
                 {
                     line += 15;
-                    text = Convert.ToString(OptionCache.GetValue(OptionType.CompanyEmail));
+                    text = Convert.ToString(OptionCache.GetValue(OptionType.EmailiKudergohetMbylljaTurnit));
                     e.Graphics.DrawString(text, font5, Brushes.Black, width / 2 - e.Graphics.MeasureString(text, font5).Width / 2, line);
                 }
                 // The website line is always printed. Phone and email appear only when their
@@ -506,7 +507,7 @@ namespace Garvirix
                 User user = context.User;
                 Table table = context.Table;
 
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth));
+                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 float width = (float)(widthMM * 96 / 25.4) - 10;
 
@@ -538,7 +539,7 @@ namespace Garvirix
                 int line = 10;
 
                 //COMPANY
-                string text = OptionCache.GetValue(OptionType.CompanyName);
+                string text = OptionCache.GetValue(OptionType.Subjekti);
                 SizeF size = e.Graphics.MeasureString(text, font4);
                 e.Graphics.DrawString(text, font4, Brushes.Black, (width / 2) - (size.Width / 2), line);
 
@@ -547,7 +548,7 @@ namespace Garvirix
                 line += 30;
                 if (OptionCache.GetBool(OptionType.PrintCompanyAddress))
                 {
-                    text = OptionCache.GetValue(OptionType.CompanyAddress);
+                    text = OptionCache.GetValue(OptionType.Adresa);
                     size = e.Graphics.MeasureString(text, font2);
                     e.Graphics.DrawString(text, font2, Brushes.Black, (width / 2) - (size.Width / 2), line);
                     line += 20;
@@ -565,7 +566,7 @@ namespace Garvirix
                 e.Graphics.DrawString(text, font1, Brushes.Black, width - size.Width, line);
                 // With tables skipped, the date goes on its own row. Otherwise it shares a row
                 // with the table name.
-                bool isSkipTable = OptionCache.GetBool(OptionType.IsSkipTable);
+                bool isSkipTable = OptionCache.GetBool(OptionType.IsShop);
                 if (!isSkipTable)
                 {
                     line += 20;
@@ -615,10 +616,10 @@ namespace Garvirix
                 e.Graphics.DrawString(sale.Amount.ToString("#,##0.##"), font3, Brushes.Black, width - size.Width, line);
 
                 //Multi-Currency
-                bool isEuroExchange = OptionCache.GetBool(OptionType.IsEuroExchange);
-                bool isUsdExchange = OptionCache.GetBool(OptionType.IsUsdExchange);
-                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.EuroExchange));
-                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.UsdExchange));
+                bool isEuroExchange = OptionCache.GetBool(OptionType.EUR);
+                bool isUsdExchange = OptionCache.GetBool(OptionType.USD);
+                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiEUR));
+                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiUSD));
                 if (isEuroExchange)
                 {
                     line += 20;
@@ -649,13 +650,13 @@ namespace Garvirix
                 if (OptionCache.GetBool(OptionType.PrintCompanyPhone))
                 {
                     line += 10;
-                    text = Convert.ToString(OptionCache.GetValue(OptionType.CompanyPhone));
+                    text = Convert.ToString(OptionCache.GetValue(OptionType.Telefon));
                     e.Graphics.DrawString(text, font5, Brushes.Black, width / 2 - e.Graphics.MeasureString(text, font5).Width / 2, line);
                 }
-                if (OptionCache.GetBool(OptionType.PrintCompanyEmail))
+                if (OptionCache.GetBool(OptionType.DergoEmailMbylljeTurni))
                 {
                     line += 15;
-                    text = Convert.ToString(OptionCache.GetValue(OptionType.CompanyEmail));
+                    text = Convert.ToString(OptionCache.GetValue(OptionType.EmailiKudergohetMbylljaTurnit));
                     e.Graphics.DrawString(text, font5, Brushes.Black, width / 2 - e.Graphics.MeasureString(text, font5).Width / 2, line);
                 }
                 line += 15;
@@ -712,7 +713,7 @@ namespace Garvirix
                 }
                 else
                 {
-                    printerWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth));
+                    printerWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
                 }
                 // Only SaleDetailsToPrint is drawn on the ticket. SaleDetailList carries the whole
                 // order.
@@ -879,7 +880,7 @@ namespace Garvirix
                 PrintContext context = new PrintContext
                 {
                     Sale = sale,
-                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth))
+                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit))
                 };
 
                 PrintDocument pdoc = new PrintDocument();
@@ -994,7 +995,7 @@ namespace Garvirix
                 Sale sale = context.Sale;
                 SaleDetailList saleDetails = context.SaleDetailList;
 
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth));
+                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 // No 10-unit margin is taken off here, so centred text and the QR code use the
                 // full paper width: 80 mm gives ≈ 302.4.
@@ -1031,7 +1032,7 @@ namespace Garvirix
                 e.Graphics.DrawString(text, font3, Brushes.Black, (width / 2) - (size.Width / 2), line);
                 line += 25;
 
-                text = OptionCache.GetValue(OptionType.CompanyName);
+                text = OptionCache.GetValue(OptionType.Subjekti);
                 size = e.Graphics.MeasureString(text, font2);
                 e.Graphics.DrawString(text, font2, Brushes.Black, (width / 2) - (size.Width / 2), line);
                 line += 20;
@@ -1047,7 +1048,7 @@ namespace Garvirix
                 StrFormat.Alignment = (StringAlignment.Center);
                 StrFormat.LineAlignment = (StringAlignment.Center);
 
-                text = OptionCache.GetValue(OptionType.FiscalAddress);
+                text = OptionCache.GetValue(OptionType.Adresa);
                 size = e.Graphics.MeasureString(text, font1);
                 // The address box is 20 high, or 30 when the text is wider than the paper.
                 // StringFormat then wraps and centres it inside that box.
@@ -1087,7 +1088,7 @@ namespace Garvirix
                 e.Graphics.DrawString(Lang.Operatori_, font1, Brushes.Black, 10, line);
                 size = e.Graphics.MeasureString(UserCache.Get(sale.UserId).OperatorCode, font1);
                 e.Graphics.DrawString(UserCache.Get(sale.UserId).OperatorCode, font1, Brushes.Black, width - size.Width, line);
-                bool isSkipTable = OptionCache.GetBool(OptionType.IsSkipTable);
+                bool isSkipTable = OptionCache.GetBool(OptionType.IsShop);
                 // The label depends on IsSkipTable, but the value is always the sale user's name.
                 if (isSkipTable)
                 {
@@ -1146,10 +1147,10 @@ namespace Garvirix
                 e.Graphics.DrawString(text, font2, Brushes.Black, width - size.Width, line);
 
                 //Multi-Currency
-                bool isEuroExchange = OptionCache.GetBool(OptionType.IsEuroExchange);
-                bool isUsdExchange = OptionCache.GetBool(OptionType.IsUsdExchange);
-                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.EuroExchange));
-                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.UsdExchange));
+                bool isEuroExchange = OptionCache.GetBool(OptionType.EUR);
+                bool isUsdExchange = OptionCache.GetBool(OptionType.USD);
+                decimal euroExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiEUR));
+                decimal usdExchange = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiUSD));
 
                 if (isEuroExchange)
                 {
@@ -1275,7 +1276,7 @@ namespace Garvirix
                 PrintContext context = new PrintContext
                 {
                     Payment = payment,
-                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.PrinterWidth))
+                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit))
                 };
                 PrintDocument pdoc = new PrintDocument();
 
@@ -1328,7 +1329,7 @@ namespace Garvirix
                 int line = 10;
                 string text;
 
-                text = OptionCache.GetValue(OptionType.CompanyName);
+                text = OptionCache.GetValue(OptionType.Subjekti);
                 SizeF size = e.Graphics.MeasureString(text, font4);
                 e.Graphics.DrawString(text, font4, Brushes.Black, width / 2 - size.Width / 2, line);
                 line += 30;

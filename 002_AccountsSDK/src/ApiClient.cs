@@ -1,6 +1,4 @@
 using Accounts.SDK.Models.Common;
-using Accounts.SDK.Models.Requests;
-using Accounts.SDK.Models.Response;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;

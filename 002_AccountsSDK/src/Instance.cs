@@ -215,7 +215,7 @@ namespace Accounts.SDK
             try
             {
                 var certExpiration = _client.GetCertificateExpiration(new CertificateExpiration { Message = "Check" });
-                if (certExpiration.Status == ResponseStatusCode.ERROR)
+                if (certExpiration.Status == ResponseStatusCode.Failed)
                     return certExpiration.Error;
             }
             catch (Exception ex)
@@ -235,7 +235,7 @@ namespace Accounts.SDK
             try
             {
                 var issuanceV2Response = _client.FiscalizeInvoice(invoice);
-                if (issuanceV2Response.Status == ResponseStatusCode.SUCCESS)
+                if (issuanceV2Response.Status == ResponseStatusCode.Success)
                     return issuanceV2Response.Data;
                 else
                 {
@@ -284,7 +284,7 @@ namespace Accounts.SDK
             try
             {
                 var syncResponse = _client.SyncProducts(request);
-                if (syncResponse.Status == ResponseStatusCode.SUCCESS)
+                if (syncResponse.Status == ResponseStatusCode.Success)
                 {
                     return syncResponse.Data;
                 }
@@ -311,7 +311,7 @@ namespace Accounts.SDK
             try
             {
                 var tcrSyncResponse = _client.SyncCashRegister(request);
-                if (tcrSyncResponse.Status == ResponseStatusCode.SUCCESS)
+                if (tcrSyncResponse.Status == ResponseStatusCode.Success)
                 {
                     return tcrSyncResponse.Data;
                 }

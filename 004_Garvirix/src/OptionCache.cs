@@ -45,7 +45,7 @@ namespace Garvirix
 
         public static bool GetMultiBill()
         {
-            return GetBool(OptionType.MultiBill);
+            return GetBool(OptionType.KamarieriBenFaturaPaMbyllurSesionin);
         }
 
         public static void Reset()

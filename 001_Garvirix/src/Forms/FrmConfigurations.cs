@@ -1,7 +1,6 @@
 using Garvirix.Common;
 using Garvirix.Domain;
 using Garvirix.Localizations;
-using Garvirix.Tools;
 
 namespace Garvirix.Forms;
 
@@ -30,32 +29,32 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
     {
         // Options arrive as strings. Flags are read through GetBool and written back as "1" or "0"
         // in BtnSave_Click.
-        txtSubjekti.Text = OptionCache.GetValue(OptionType.B2NameSlogaFalderim);
-        txtSlogani.Text = OptionCache.GetValue(OptionType.B2NameSlogan);
-        txtFalenderimi.Text = OptionCache.GetValue(OptionType.B2NameFalderim);
-        txtPrenotimi.Text = OptionCache.GetValue(OptionType.B2NamePrenotim);
-        chbxEmail.Checked = OptionCache.GetBool(OptionType.B2EmailAvail);
-        txtEmail.Text = OptionCache.GetValue(OptionType.B2Email);
-        chbxMbyll.Checked = OptionCache.GetBool(OptionType.ButoniMbyll);
-        chbxMeslogan.Checked = OptionCache.GetBool(OptionType.B2avSlogan);
-        chbxMeflm.Checked = OptionCache.GetBool(OptionType.B2avFelderim);
-        chbxMepren.Checked = OptionCache.GetBool(OptionType.B2avPrenotim);
-        chbxMain.Checked = OptionCache.GetBool(OptionType.B2MainGridGroup);
-        chbxFatureTerheqje.Checked = OptionCache.GetBool(OptionType.B2FatureTerheqje);
-        chbxRandomOrderCode.Checked = OptionCache.GetBool(OptionType.B2FatureRandomOrderCode);
-        txtPrinterWidth.Text = OptionCache.GetValue(OptionType.B2PritPanelGjer);
-        chbxPrintFatureTot.Checked = OptionCache.GetBool(OptionType.B2PritFaturetotoht);
-        chbxPrintFaturePje.Checked = OptionCache.GetBool(OptionType.B2PritFaturapjesh);
-        chbxPritoPorosi.Checked = OptionCache.GetBool(OptionType.B2PritoFaturen);
-        chbxSalesDelete.Checked = OptionCache.GetBool(OptionType.B22SalesDel);
-        chbxTurniPrint.Checked = OptionCache.GetBool(OptionType.B2PrintKod);
+        txtSubjekti.Text = OptionCache.GetValue(OptionType.Subjekti);
+        txtSlogani.Text = OptionCache.GetValue(OptionType.Slogani);
+        txtFalenderimi.Text = OptionCache.GetValue(OptionType.Falenderimi);
+        txtPrenotimi.Text = OptionCache.GetValue(OptionType.Prenotime);
+        chbxEmail.Checked = OptionCache.GetBool(OptionType.DergoEmailMbylljeTurni);
+        txtEmail.Text = OptionCache.GetValue(OptionType.EmailiKudergohetMbylljaTurnit);
+        chbxMbyll.Checked = OptionCache.GetBool(OptionType.KamarieriPerdorVetemMbyll);
+        chbxMeslogan.Checked = OptionCache.GetBool(OptionType.MeSlogan);
+        chbxMeflm.Checked = OptionCache.GetBool(OptionType.MeFalenderim);
+        chbxMepren.Checked = OptionCache.GetBool(OptionType.MePrenotim);
+        chbxMain.Checked = OptionCache.GetBool(OptionType.ShfaqKategorineKryesore);
+        chbxFatureTerheqje.Checked = OptionCache.GetBool(OptionType.PrintoFatureTerheqje);
+        chbxRandomOrderCode.Checked = OptionCache.GetBool(OptionType.RandomOrderCode);
+        txtPrinterWidth.Text = OptionCache.GetValue(OptionType.GjeresiaPrinterit);
+        chbxPrintFatureTot.Checked = OptionCache.GetBool(OptionType.PrintimFatureMbylljeTavoline);
+        chbxPrintFaturePje.Checked = OptionCache.GetBool(OptionType.PrintimFatureCdoPorosi);
+        chbxPritoPorosi.Checked = OptionCache.GetBool(OptionType.PrintimFatureBanak);
+        chbxSalesDelete.Checked = OptionCache.GetBool(OptionType.KamarieriFshinShitjet);
+        chbxTurniPrint.Checked = OptionCache.GetBool(OptionType.PrintoMbylljenTurnit);
         chbxPrintimiQendror.Checked = Program.Settings.GetBool("PrintManager", false);
-        chbxMultiBill.Checked = OptionCache.GetBool(OptionType.MultiBill);
-        txtAddress.Text = OptionCache.GetValue(OptionType.Addresa);
+        chbxMultiBill.Checked = OptionCache.GetBool(OptionType.KamarieriBenFaturaPaMbyllurSesionin);
+        txtAddress.Text = OptionCache.GetValue(OptionType.Adresa);
         chbxEUR.Checked = OptionCache.GetBool(OptionType.EUR);
         chbxUSD.Checked = OptionCache.GetBool(OptionType.USD);
-        txtEUR.Text = OptionCache.GetValue(OptionType.EURValue);
-        txtUSD.Text = OptionCache.GetValue(OptionType.USDValue);
+        txtEUR.Text = OptionCache.GetValue(OptionType.KursiEUR);
+        txtUSD.Text = OptionCache.GetValue(OptionType.KursiUSD);
         // CheckedChanged fires only when the value actually changes. A box loaded as unchecked
         // raises no event, so the enabled state of each text field is synced here by hand.
         txtSlogani.Enabled = chbxMeslogan.Checked;
@@ -64,16 +63,16 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         txtEmail.Enabled = chbxEmail.Checked;
         txtEUR.Enabled = chbxEUR.Checked;
         txtUSD.Enabled = chbxUSD.Checked;
-        cbxSales.Checked = OptionCache.GetBool(OptionType.FatureEShitjeve);
-        chbxStock.Checked = OptionCache.GetBool(OptionType.EjoStockNegativ);
-        chbxIsShop.Checked = OptionCache.GetBool(OptionType.IsMarket);
+        cbxSales.Checked = OptionCache.GetBool(OptionType.ShitesiShikonFaturat);
+        chbxStock.Checked = OptionCache.GetBool(OptionType.MosLejoGjendjeNegative);
+        chbxIsShop.Checked = OptionCache.GetBool(OptionType.IsShop);
         // The API URL is fixed here and locked, and FillOptions never reads the stored APIUrl
         // option. Saving therefore always writes this constant.
         txtAPIUrl.Text = "https://api.accounts.al";
         txtAPIUrl.Enabled = false;
         txtAPIKey.Text = OptionCache.GetValue(OptionType.APIKey);
         txtAPISecret.Text = OptionCache.GetValue(OptionType.APISecret);
-        chbxFiscal.Checked = OptionCache.GetBool(OptionType.FiscalEnabled);
+        chbxFiscal.Checked = OptionCache.GetBool(OptionType.FiskalizimiQendror);
 
         // A missing or unparsable stored value falls back to midnight today instead of failing the
         // load.
@@ -114,38 +113,38 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         // Each option is sent, including text from disabled fields, so unticking a box keeps its
         // text on the server. The order here has no effect within this form.
         OptionList list = new();
-        list.Add(new Option() { Type = OptionType.B2NameSlogaFalderim, Value = txtSubjekti.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.B2NameSlogan, Value = txtSlogani.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.B2NameFalderim, Value = txtFalenderimi.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.B2NamePrenotim, Value = txtPrenotimi.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.B2EmailAvail, Value = chbxEmail.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2Email, Value = txtEmail.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.ButoniMbyll, Value = chbxMbyll.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2avSlogan, Value = chbxMeslogan.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2avFelderim, Value = chbxMeflm.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2avPrenotim, Value = chbxMepren.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2MainGridGroup, Value = chbxMain.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2FatureTerheqje, Value = chbxFatureTerheqje.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2FatureRandomOrderCode, Value = chbxRandomOrderCode.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2PritPanelGjer, Value = txtPrinterWidth.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.B2PritFaturetotoht, Value = chbxPrintFatureTot.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2PritFaturapjesh, Value = chbxPrintFaturePje.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2PritoFaturen, Value = chbxPritoPorosi.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B22SalesDel, Value = chbxSalesDelete.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.B2PrintKod, Value = chbxTurniPrint.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.MultiBill, Value = chbxMultiBill.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.Addresa, Value = txtAddress.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.Subjekti, Value = txtSubjekti.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.Slogani, Value = txtSlogani.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.Falenderimi, Value = txtFalenderimi.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.Prenotime, Value = txtPrenotimi.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.DergoEmailMbylljeTurni, Value = chbxEmail.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.EmailiKudergohetMbylljaTurnit, Value = txtEmail.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.KamarieriPerdorVetemMbyll, Value = chbxMbyll.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.MeSlogan, Value = chbxMeslogan.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.MeFalenderim, Value = chbxMeflm.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.MePrenotim, Value = chbxMepren.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.ShfaqKategorineKryesore, Value = chbxMain.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.PrintoFatureTerheqje, Value = chbxFatureTerheqje.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.RandomOrderCode, Value = chbxRandomOrderCode.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.GjeresiaPrinterit, Value = txtPrinterWidth.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.PrintimFatureMbylljeTavoline, Value = chbxPrintFatureTot.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.PrintimFatureCdoPorosi, Value = chbxPrintFaturePje.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.PrintimFatureBanak, Value = chbxPritoPorosi.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.KamarieriFshinShitjet, Value = chbxSalesDelete.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.PrintoMbylljenTurnit, Value = chbxTurniPrint.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.KamarieriBenFaturaPaMbyllurSesionin, Value = chbxMultiBill.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.Adresa, Value = txtAddress.Text.Trim() });
         list.Add(new Option() { Type = OptionType.EUR, Value = chbxEUR.Checked ? "1" : "0" });
         list.Add(new Option() { Type = OptionType.USD, Value = chbxUSD.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.EURValue, Value = txtEUR.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.USDValue, Value = txtUSD.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.FatureEShitjeve, Value = cbxSales.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.EjoStockNegativ, Value = chbxStock.Checked ? "1" : "0" });
-        list.Add(new Option() { Type = OptionType.IsMarket, Value = chbxIsShop.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.KursiEUR, Value = txtEUR.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.KursiUSD, Value = txtUSD.Text.Trim() });
+        list.Add(new Option() { Type = OptionType.ShitesiShikonFaturat, Value = cbxSales.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.MosLejoGjendjeNegative, Value = chbxStock.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.IsShop, Value = chbxIsShop.Checked ? "1" : "0" });
         list.Add(new Option() { Type = OptionType.APIUrl, Value = txtAPIUrl.Text.Trim() });
         list.Add(new Option() { Type = OptionType.APIKey, Value = txtAPIKey.Text.Trim() });
         list.Add(new Option() { Type = OptionType.APISecret, Value = txtAPISecret.Text.Trim() });
-        list.Add(new Option() { Type = OptionType.FiscalEnabled, Value = chbxFiscal.Checked ? "1" : "0" });
+        list.Add(new Option() { Type = OptionType.FiskalizimiQendror, Value = chbxFiscal.Checked ? "1" : "0" });
         // This is written as hours and minutes only, so seconds are dropped. For example, 7:30
         // becomes "07:30", which TimeSpan.TryParse in FillOptions reads back as 07:30:00.
         list.Add(new Option() { Type = OptionType.StartHour, Value = txtStartHour.Time.TimeOfDay.ToString(@"hh\:mm") });

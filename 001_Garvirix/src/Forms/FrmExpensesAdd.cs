@@ -1,5 +1,4 @@
 using Garvirix.Common;
-using Garvirix.Data.Sql;
 using Garvirix.Domain;
 using Garvirix.Localizations;
 

@@ -24,7 +24,7 @@ public partial class FrmLogin : Form
     {
         LocalizationHelper.ApplyLanguage(this);
 
-        Text = Lang.Identifikohu + "-" + OptionCache.GetValue(OptionType.Perzgjidhnje);
+        Text = Lang.Identifikohu + "-" + OptionCache.GetValue(OptionType.Subjekti);
 
         // A user who is already signed in skips the login UI and goes straight to their main form.
         if (MyUser.Current != null && !string.IsNullOrEmpty(MyUser.Current.Username))
@@ -85,13 +85,13 @@ public partial class FrmLogin : Form
         {
             new LanguageComboItem
             {
-                LanguageType = LanguageType.English,
+                LanguageType = LanguageType.EN,
                 DisplayText = "Anglisht",
                 ShortName = "EN"
             },
             new LanguageComboItem
             {
-                LanguageType = LanguageType.Albanian,
+                LanguageType = LanguageType.SQ,
                 DisplayText = "Shqip",
                 ShortName = "SQ"
             }
@@ -178,9 +178,9 @@ public partial class FrmLogin : Form
             // px wide column.
             foreach (var user in users.OrderBy(u => u.Username))
             {
-                // With _viewAll off, only PersonType.User accounts get a button, and
+                // With _viewAll off, only PersonType.Shites accounts get a button, and
                 // administrators are hidden.
-                if (_viewAll || user.UserType == PersonType.User)
+                if (_viewAll || user.UserType == PersonType.Shites)
                 {
                     var button = new SimpleButton
                     {
@@ -335,14 +335,15 @@ public partial class FrmLogin : Form
     private void OnUserLoggedIn()
     {
         // vendosja e UI sipas llojit të përdoruesit
-        if (MyUser.Current.UserType == PersonType.Administrator)
+        if (MyUser.Current.UserType == PersonType.Admin)
         {
             new FrmMainAdmin().Show();
         }
-        else if (MyUser.Current.UserType == PersonType.User)
+        else
         {
+            // Every other user type gets a cashier screen, so no login is left without a window.
             // nese menyja e rendesise eshte 1, atehere shfaq faqen e porosite
-            if (OptionCache.GetBool(OptionType.Menyja))
+            if (OptionCache.GetBool(OptionType.OrderScreen))
             {
                 new FrmOrder().Show();
             }
@@ -558,6 +559,6 @@ public partial class FrmLogin : Form
         btnIdentifikohu.Text = Lang.Identifikohu;
 
         // Title nga resource
-        Text = Lang.Identifikohu + "-" + OptionCache.GetValue(OptionType.Perzgjidhnje);
+        Text = Lang.Identifikohu + "-" + OptionCache.GetValue(OptionType.Subjekti);
     }
 }

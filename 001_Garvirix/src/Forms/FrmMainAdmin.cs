@@ -5,18 +5,10 @@ using DevExpress.XtraSplashScreen;
 using Garvirix.Common;
 using Garvirix.Domain;
 using Garvirix.Localizations;
-using Garvirix.Log;
 using Garvirix.Forms.Reports;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Garvirix.Forms.Setup;
-using GarvirixOffline;
-using GarvirixService;
-using POSI;
-using POSI.Domain;
-using POSI.Forms;
-using POSI.Printer;
 
 namespace Garvirix.Forms {
     public partial class FrmMainAdmin : RibbonForm {
@@ -43,7 +35,7 @@ namespace Garvirix.Forms {
 
             // The caption switches to the company name only when a user is logged in. With no
             // current user the early return keeps the designer caption "POSI".
-            Text = OptionCache.GetValue(OptionType.CompanyName);
+            Text = OptionCache.GetValue(OptionType.Subjekti);
         }
 
         #region Formna e aplikacionit
@@ -652,7 +644,7 @@ namespace Garvirix.Forms {
                         UserId = userId,
                         Amount = total,
                         VAT = 0,
-                        Status = SaleStatus.Opened,
+                        Status = SaleStatus.Porositur,
                         TableId = table.TableId,
                         IsFiscal = false
                     },

@@ -44,7 +44,7 @@ namespace Garvirix.Forms
                 return;
             }
             this.Text = Lang.Sale + " / " + MyUser.Current.Username;
-            if (MyUser.Current.UserType == PersonType.Waiter)
+            if (MyUser.Current.UserType == PersonType.Admin)
             {
                 ribbon.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
                 Backstage1.Visible = false;
@@ -55,8 +55,8 @@ namespace Garvirix.Forms
             btnEditTable.Visibility = BarItemVisibility.Always;
             btnDeleteTable.Visibility = BarItemVisibility.Always;
 
-            // The sales button is shown only when the AllSales option is on.
-            if (OptionCache.GetBool(OptionType.AllSales))
+            // The sales button is shown only when the ShitesiShikonFaturat option is on.
+            if (OptionCache.GetBool(OptionType.ShitesiShikonFaturat))
             {
                 btnCurrentPayments.Visibility = BarItemVisibility.Always;
             }
@@ -70,9 +70,9 @@ namespace Garvirix.Forms
 
         private void FrmMainUserNew_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A waiter closing this screen returns to the first open FrmMainAdmin. Any other user
+            // An admin closing this screen returns to the first open FrmMainAdmin. Any other user
             // is logged out and the first open FrmLogin is shown again.
-            if (MyUser.Current != null && MyUser.Current.UserType == PersonType.Waiter)
+            if (MyUser.Current != null && MyUser.Current.UserType == PersonType.Admin)
             {
                 foreach (Form f in Application.OpenForms)
                 {

@@ -8,7 +8,6 @@ using DevExpress.XtraSplashScreen;
 using ClosedXML.Excel;
 using Garvirix.Common;
 using Garvirix.Domain;
-using Garvirix.Tools;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -235,7 +234,7 @@ namespace Garvirix.Forms
                 // refilled after each one, so later handles refer to the rebuilt table.
                 foreach (int selectedRowHandle in gridView1.GetSelectedRows())
                 {
-                    FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Select);
+                    FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Edit);
                     frm.ShowDialog();
 
                     FillProducts();

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Garvirix.Common;
-using Garvirix.Common.Enums;
 using Garvirix.Domain;
 using Garvirix.Localizations;
 using System;
@@ -17,14 +16,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Garvirix.Client;
 using DevExpress.XtraBars.Docking;
 
 namespace Garvirix.Forms
 {
     /// <summary>
     /// Back-office sales screen with two grids. The top grid lists sales matching the ribbon
-    /// filters. The bottom grid shows the line items of the selected sale. Waiters (Kamarier) get a
+    /// filters. The bottom grid shows the line items of the selected sale. Waiters (Shites) get a
     /// reduced set of actions.
     /// </summary>
     public class FrmSales : RibbonForm
@@ -68,7 +66,7 @@ namespace Garvirix.Forms
             // Only waiters lose the ability to edit quantities. Even when the column is editable,
             // GridView2_CellValueChanged still ignores edits from anyone who is not an
             // Administrator.
-            if (MyUser.Current.UserType == PersonType.Kamarier)
+            if (MyUser.Current.UserType == PersonType.Shites)
             {
                 CSasia.OptionsColumn.AllowEdit = false;
             }
@@ -83,15 +81,15 @@ namespace Garvirix.Forms
             // and applies a filter only on an exact single hit.
             LuClient.EditValue = Lang.All;
             // Waiters are locked to their own user in the seller filter. They cannot reset the
-            // bill counter or reprint. Delete is allowed only when the KamarierAllowDelete option
+            // bill counter or reprint. Delete is allowed only when the KamarieriFshinShitjet option
             // is set.
-            if (MyUser.Current.UserType == PersonType.Kamarier)
+            if (MyUser.Current.UserType == PersonType.Shites)
             {
                 cbxShites.Enabled = false;
                 btnResetBillNo.Enabled = false;
                 CSasia.OptionsColumn.AllowEdit = false;
                 btnReprint.Visibility = BarItemVisibility.Never;
-                if (OptionCache.GetBool(OptionType.KamarierAllowDelete))
+                if (OptionCache.GetBool(OptionType.KamarieriFshinShitjet))
                 {
                     btnDelete.Enabled = true;
                 }
@@ -200,10 +198,10 @@ namespace Garvirix.Forms
 
             CbxStatus.EditValue = allItem;
 
-            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Hapur), (byte)SaleStatus.Hapur));
-            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Kuzhines), (byte)SaleStatus.Kuzhines));
-            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Perfunduar), (byte)SaleStatus.Perfunduar));
-            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Refund), (byte)SaleStatus.Refund));
+            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Porositur), (byte)SaleStatus.Porositur));
+            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Sherbehet), (byte)SaleStatus.Sherbehet));
+            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Ekzekutuar), (byte)SaleStatus.Ekzekutuar));
+            CbxStatusRepo.Items.Add(new DevComboBoxItem(SaleHelper.GetStatusName(SaleStatus.Fshire), (byte)SaleStatus.Fshire));
         }
 
         /// <summary>
@@ -262,8 +260,8 @@ namespace Garvirix.Forms
                     clientName = ClientCache.GetName(sale.ClientId);
                 }
 
-                // The Amount column counts only Perfunduar, Hapur and Kuzhines sales. Any other
-                // status, such as Refund, shows 0, so it drops out of the footer sum.
+                // The Amount column counts only Ekzekutuar, Porositur and Sherbehet sales. Any other
+                // status, such as Fshire, shows 0, so it drops out of the footer sum.
                 dt.Rows.Add(
                     sale.SaleId,
                     sale.OrderCode,
@@ -278,7 +276,7 @@ namespace Garvirix.Forms
                     sale.NSLF ?? string.Empty,
                     sale.NIVF ?? string.Empty,
                     sale.VAT,
-                    sale.Status == SaleStatus.Perfunduar || sale.Status == SaleStatus.Hapur || sale.Status == SaleStatus.Kuzhines ? sale.Amount : 0
+                    sale.Status == SaleStatus.Ekzekutuar || sale.Status == SaleStatus.Porositur || sale.Status == SaleStatus.Sherbehet ? sale.Amount : 0
                     );
             }
             gridControl1.DataSource = dt;
@@ -413,7 +411,7 @@ namespace Garvirix.Forms
         }
 
         /// <summary>
-        /// Writes "0" to the SaleOrderCode option after the user confirms. Bill numbers issued
+        /// Writes "0" to the NrFature option after the user confirms. Bill numbers issued
         /// afterwards continue from that value.
         /// </summary>
         private void BtnResetBillNo_ItemClick(object sender, ItemClickEventArgs e)
@@ -422,7 +420,7 @@ namespace Garvirix.Forms
             {
                 ApiClientV2.OptionUpdate(new Option()
                 {
-                    Type = OptionType.SaleOrderCode,
+                    Type = OptionType.NrFature,
                     Value = "0"
                 });
 
@@ -431,7 +429,7 @@ namespace Garvirix.Forms
         }
 
         /// <summary>
-        /// Deletes selected sales, each after its own confirmation. Only Perfunduar sales qualify.
+        /// Deletes selected sales, each after its own confirmation. Only Ekzekutuar sales qualify.
         /// The first selected sale with another status stops the whole loop.
         /// </summary>
         private void BtnDelete_ItemClick(object sender, ItemClickEventArgs e)
@@ -444,7 +442,7 @@ namespace Garvirix.Forms
                     var result = ApiClientV2.SaleGet(saleId);
                     if (saleId > 0)
                     {
-                        if (result.Status != SaleStatus.Perfunduar)
+                        if (result.Status != SaleStatus.Ekzekutuar)
                         {
                             Program.ShowWarning(Lang.NotClosedSale);
                             return;
@@ -600,7 +598,7 @@ namespace Garvirix.Forms
         /// </summary>
         private void GridView2_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (MyUser.Current.UserType != PersonType.Administrator)
+            if (MyUser.Current.UserType != PersonType.Admin)
             {
                 return;
             }

@@ -15,7 +15,7 @@ namespace Garvirix.Localizations {
         /// <summary>
         /// Walks the whole control tree depth first, translating each control before its children.
         /// </summary>
-        public static void ApplyLanguage(Control parent) {
+        public static void ApplyLanguage(this Control parent) {
 
             foreach (Control c in parent.Controls) {
 

@@ -52,7 +52,10 @@ namespace Garvirix.Common
         APIKey = 43,
         APISecret = 44,
         FiskalizimiQendror = 45,
-        StartHour = 46
+        StartHour = 46,
+        PrintCompanyAddress = 47,
+        PrintCompanyPhone = 48,
+        OrderScreen = 49
     }
 
     public enum IDType

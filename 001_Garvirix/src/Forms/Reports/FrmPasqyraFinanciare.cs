@@ -7,7 +7,6 @@ using Garvirix.Localizations;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Garvirix.Log;
 
 namespace Garvirix.Forms.Reports
 {
@@ -92,7 +91,7 @@ namespace Garvirix.Forms.Reports
         {
             var nga = (DateTime)CbxDateFrom.EditValue;
             var deri = (DateTime)CbxDateTo.EditValue;
-            var title = new ChartTitle { Text = OptionCache.GetValue(OptionType.CompanyName) + " - " + Lang._Pasqyra_Financiare };
+            var title = new ChartTitle { Text = OptionCache.GetValue(OptionType.Subjekti) + " - " + Lang._Pasqyra_Financiare };
             ctSales.Titles.Clear();
             ctSales.Titles.Add(title);
 
@@ -189,7 +188,7 @@ namespace Garvirix.Forms.Reports
                 }
                 catch (Exception ex)
                 {
-                    Log.Log.Error(ex);
+                    Log.Error(ex);
                 }
             }
         }
@@ -210,7 +209,7 @@ namespace Garvirix.Forms.Reports
             if (fileResult == DialogResult.OK && fileImg.FileName != "")
             {
                 try { ctSales.ExportToImage(fileImg.FileName, System.Drawing.Imaging.ImageFormat.Png); }
-                catch (Exception ex) { Log.Log.Error(ex); }
+                catch (Exception ex) { Log.Error(ex); }
             }
         }
         #endregion
@@ -235,10 +234,10 @@ namespace Garvirix.Forms.Reports
             if (CbxIntervals.EditValue is DevComboBoxItem item)
             {
                 // The preset window ends one second before today's start-of-day hour and spans the
-                // item's minutes back from there. For example, with StartDayOnHour 06:00 and "1
+                // item's minutes back from there. For example, with StartHour 06:00 and "1
                 // day" (1440): to = today 05:59:59, from = yesterday 06:00:00. An option that does
                 // not parse as a TimeSpan falls back to midnight.
-                if (!TimeSpan.TryParse(OptionCache.GetValue(OptionType.StartDayOnHour), out var orarFilldites)) { orarFilldites = TimeSpan.Zero; }
+                if (!TimeSpan.TryParse(OptionCache.GetValue(OptionType.StartHour), out var orarFilldites)) { orarFilldites = TimeSpan.Zero; }
 
                 var so = DateTime.Today;
                 so = so.Add(orarFilldites);

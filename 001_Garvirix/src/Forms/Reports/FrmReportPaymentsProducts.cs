@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Garvirix.Common;
-using Garvirix.Tools;
 using Garvirix.Domain;
 
 using DevExpress.LookAndFeel;
@@ -117,7 +116,7 @@ namespace Garvirix.Forms.Reports
 				// Value is rounded to 2 decimals per row. The receipt instead sums unrounded
 				// Quantity * Price, so totals can differ by cents. For example, 3 x 1.333 shows
 				// 4.00 here but adds 3.999 on the receipt.
-				dt.Rows.Add(r.Username, r.Product, r.Price, r.Quantity, Tools.Tools.RoundTo2(r.Quantity * r.Price));
+				dt.Rows.Add(r.Username, r.Product, r.Price, r.Quantity, Tools.RoundTo2(r.Quantity * r.Price));
 			}
 			this.gridControl1.DataSource = dt;
 		}
@@ -126,7 +125,7 @@ namespace Garvirix.Forms.Reports
 		{
 			try
 			{
-				var printerWidthCM = Convert.ToSingle(OptionCache.GetValue(OptionType.PrinterWidth));
+				var printerWidthCM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 				// Converts the configured width into print units at 96 per inch and keeps a
 				// 10-unit right margin. For example, 80 gives 96 * 80 / 25.4 ≈ 302.4, minus 10 =
 				// 292.4.
@@ -161,7 +160,7 @@ namespace Garvirix.Forms.Reports
 				int pos = 10;
 
 				//Header
-				string text = OptionCache.GetValue(OptionType.PrinterHeaderText);
+				string text = OptionCache.GetValue(OptionType.Subjekti);
 				var size = e.Graphics.MeasureString(text, totalFont);
 				e.Graphics.DrawString(text, totalFont, Brushes.Black, printerWidth / 2 - size.Width / 2, pos);
 				pos += 30;

@@ -13,8 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Garvirix.Common;
 using Garvirix.Domain;
 using Garvirix.Localizations;
-using Garvirix.Log;
-using Garvirix.Tools;
 
 namespace Garvirix.Forms.Reports
 {
@@ -113,7 +111,7 @@ namespace Garvirix.Forms.Reports
                 // quantity, and Winning is Amount minus that cost. For example, Amount 25,
                 // Quantity 4 and Cost 4.10 give Price 6.25, Cost 16.40 and Winning 8.60. A row
                 // with Quantity zero throws DivideByZeroException here, which is not caught.
-                data.Rows.Add(r.ProductId, r.Category, r.Barcode, r.Product, Tools.Tools.RoundTo2(r.Amount / r.Quantity), r.Quantity, r.Amount, Tools.Tools.RoundTo2(r.Cost * r.Quantity), Tools.Tools.RoundTo2(r.Amount - r.Cost * r.Quantity));
+                data.Rows.Add(r.ProductId, r.Category, r.Barcode, r.Product, Tools.RoundTo2(r.Amount / r.Quantity), r.Quantity, r.Amount, Tools.RoundTo2(r.Cost * r.Quantity), Tools.RoundTo2(r.Amount - r.Cost * r.Quantity));
             }
 
             gridControl1.DataSource = data;
@@ -182,7 +180,7 @@ namespace Garvirix.Forms.Reports
         {
             try
             {
-                float paperWidthInMillimeter = Convert.ToSingle(OptionCache.GetValue(OptionType.PaperWidthForThermalPrint));
+                float paperWidthInMillimeter = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
                 // Converts the paper width from millimetres to pixels at 96 per inch, then keeps
                 // 10 px as a right margin. For example, 80 mm gives 96 * 80 / 25.4 ≈ 302.4, so
                 // rightMarginX ≈ 292.4.
@@ -217,7 +215,7 @@ namespace Garvirix.Forms.Reports
                 int      offsetY = 10;
                 SizeF    linesize;
 
-                testLine = OptionCache.GetValue(OptionType.SmallBusinessName);
+                testLine = OptionCache.GetValue(OptionType.Subjekti);
                 linesize = e.Graphics.MeasureString(testLine, printFontBrand);
                 e.Graphics.DrawString(testLine, printFontBrand, Brushes.Black, rightMarginX / 2 - (linesize.Width / 2), offsetY);
 
@@ -290,7 +288,7 @@ namespace Garvirix.Forms.Reports
             {
                 // Any failure, including missing data or a bad paper-width option, is only logged.
                 // The page then prints partly drawn or blank.
-                Log4Net.Log.Error(ex);
+                Log.Error(ex);
             }
         }
 

@@ -1,5 +1,4 @@
 using System.Data;
-using Garvirix.Log;
 
 namespace Garvirix.Forms.Reports {
     public partial class FrmUserPayments : DevExpress.XtraBars.Ribbon.RibbonForm {
@@ -31,7 +30,7 @@ namespace Garvirix.Forms.Reports {
             Program.OnGridViewFontSizeChanged += Utils_OnGridViewFontSizeChanged;
 
             // A failed fetch is logged and the form still opens with an empty grid.
-            try { FillTurnetEHapura(); } catch (Exception ex) { Log.Log.Error(ex); }
+            try { FillTurnetEHapura(); } catch (Exception ex) { Log.Error(ex); }
             LoadGridSettings();
 
         }

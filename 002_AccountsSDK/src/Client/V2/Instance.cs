@@ -35,7 +35,7 @@ namespace Accounts.SDK.Client.V2
             try
             {
                 var response = this._apiClient.FiscalizeInvoice(invoice);
-                if (response.Status == ResponseStatusCode.Ok)
+                if (response.Status == ResponseStatusCode.Success)
                 {
                     return response.Data;
                 }
@@ -66,7 +66,7 @@ namespace Accounts.SDK.Client.V2
             try
             {
                 var response = this._apiClient.SyncProducts(request);
-                if (response.Status == ResponseStatusCode.Ok)
+                if (response.Status == ResponseStatusCode.Success)
                 {
                     return response.Data;
                 }
@@ -95,7 +95,7 @@ namespace Accounts.SDK.Client.V2
             try
             {
                 var response = this._apiClient.SyncCashRegister(request);
-                if (response.Status == ResponseStatusCode.Ok)
+                if (response.Status == ResponseStatusCode.Success)
                 {
                     return response.Data;
                 }
@@ -124,7 +124,7 @@ namespace Accounts.SDK.Client.V2
                 var response = this._apiClient.GetCertificateExpiration(new Models.Common.CertificateExpiration() { Message = "Check" });
                 // Only an Error status returns text; Ok or any other status returns null, so null
                 // does not prove the certificate is valid.
-                if (response.Status == ResponseStatusCode.Error)
+                if (response.Status == ResponseStatusCode.Failed)
                 {
                     return response.Error;
                 }
