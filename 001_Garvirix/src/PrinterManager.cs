@@ -27,6 +27,11 @@ namespace Garvirix
         /// time.
         /// </summary>
         private static readonly object _lock = new();
+        /// <summary>
+        /// Mono's libgdiplus places printed text in points whatever the page unit, so there lines
+        /// and images are drawn in points too; elsewhere the printer default (1/100 in) stays.
+        /// </summary>
+        private static readonly GraphicsUnit _pageUnit = Type.GetType("Mono.Runtime") != null ? GraphicsUnit.Point : GraphicsUnit.Display;
 
         /// <summary>
         /// Starts polling once. A second call does nothing while running. If the PrintManager
@@ -87,8 +92,8 @@ namespace Garvirix
             finally
             {
                 // Turned back on in finally so that one failed tick does not stop polling for
-                // good.
-                _timer.Enabled = true;
+                // good, unless Stop ran during the tick.
+                _timer.Enabled = _running;
             }
         }
 
@@ -268,6 +273,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 Sale sale = printContext.Sale;
                 SaleDetailList saleDetails = printContext.SaleDetailList;
                 User user = printContext.User;
@@ -503,6 +509,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 Sale sale = context.Sale;
                 User user = context.User;
                 Table table = context.Table;
@@ -770,6 +777,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 Sale sale = context.Sale;
                 User user = context.User;
                 Table table = context.Table;
@@ -903,6 +911,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 Sale sale = context.Sale;
 
                 float widthMM = context.PrinterWidth;
@@ -992,6 +1001,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 Sale sale = context.Sale;
                 SaleDetailList saleDetails = context.SaleDetailList;
 
@@ -1299,6 +1309,7 @@ namespace Garvirix
         {
             try
             {
+                e.Graphics.PageUnit = _pageUnit;
                 // Clears the caches before drawing, so the user looked up below is fetched fresh.
                 // Other cached options are also reloaded from this point on.
                 Program.ResetCache();

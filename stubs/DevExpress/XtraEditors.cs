@@ -438,6 +438,12 @@ namespace DevExpress.XtraEditors
 
         public event ClosedEventHandler Closed;
 
+        public event LookUpEditAutoSuggestEventHandler AutoSuggest
+        {
+            add => Properties.AutoSuggest += value;
+            remove => Properties.AutoSuggest -= value;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

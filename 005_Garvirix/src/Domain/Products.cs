@@ -62,6 +62,9 @@ namespace Garvirix.Domain
 
     public class ProductIngredient
     {
+        public int ProductId { get; set; }
+        public int RawMaterialId { get; set; }
+        public decimal Rate { get; set; }
     }
 
     public class ProductIngredientsList : List<ProductIngredient>

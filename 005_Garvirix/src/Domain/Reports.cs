@@ -43,6 +43,10 @@ namespace Garvirix.Domain
 
     public class LogDb
     {
+        public DateTime CreatedOn { get; set; }
+        public string Username { get; set; }
+        public string Action { get; set; }
+        public string Description { get; set; }
     }
 
     public class LogDbList : List<LogDb>

@@ -324,9 +324,7 @@ namespace Garvirix.Forms.Reports
 				Title = Lang.Raport___Turnet_e_Mbyllura_Me_Produktet,
 			};
 
-			saveFileDialog1.ShowDialog();
-
-			if (saveFileDialog1.FileName != "")
+			if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "")
 			{
 				gridControl1.ExportToXlsx(saveFileDialog1.FileName);
 			}

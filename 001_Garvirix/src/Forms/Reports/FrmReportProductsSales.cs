@@ -119,8 +119,7 @@ namespace Garvirix.Forms.Reports
 
         private void DtFrom_EditValueChanged(object sender, EventArgs e)
         {
-            // Keeps From before To by moving To one day after From. This comparison uses full date
-            // and time, while DtTo_EditValueChanged compares dates only.
+            // Keeps From before To by moving To one day after From.
             if ((DateTime)dtFrom.EditValue >= (DateTime)dtTo.EditValue)
             {
                 dtTo.EditValue = ((DateTime)dtFrom.EditValue).AddDays(1);
@@ -129,9 +128,8 @@ namespace Garvirix.Forms.Reports
 
         private void DtTo_EditValueChanged(object sender, EventArgs e)
         {
-            // Comparing dates only means any two times on the same day count as overlapping, so
-            // From is pushed back by a day.
-            if (((DateTime)dtFrom.EditValue).Date >= ((DateTime)dtTo.EditValue).Date)
+            // Mirror of the From rule: From is moved one day before To.
+            if ((DateTime)dtFrom.EditValue >= (DateTime)dtTo.EditValue)
             {
                 dtFrom.EditValue = ((DateTime)dtTo.EditValue).AddDays(-1);
             }
@@ -153,10 +151,7 @@ namespace Garvirix.Forms.Reports
                 FileName = Lang.Raport_Shitjet_sipas_Produkteve,
                 Title = Lang.Raport_Shitjet_sipas_Produkteve
             };
-            saveFileDialog.ShowDialog();
-            // Cancelling the dialog leaves FileName as the preset report title, which is not
-            // empty, so the export still runs.
-            if (saveFileDialog.FileName != string.Empty)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != string.Empty)
             {
                 gridControl1.ExportToXlsx(saveFileDialog.FileName);
             }
