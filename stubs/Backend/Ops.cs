@@ -381,7 +381,7 @@ namespace Garvirix.Backend
             W<int, bool>("ProductDelete", id =>
             {
                 var p = _c.Products.Find(x => x.ProductId == id);
-                if (p == null || _c.Ingredients.Any(x => x.IngredientId == id && Live().Any(y => y.ProductId == x.ProductId)))
+                if (p == null || _c.Ingredients.Any(x => x.RawMaterialId == id && Live().Any(y => y.ProductId == x.ProductId)))
                 {
                     return false;
                 }
@@ -430,23 +430,23 @@ namespace Garvirix.Backend
             R<int, List<IngredientRow>>("ProductIngredientListGet", id => _c.Ingredients.Where(x => x.ProductId == id).ToList());
             W<IngredientRow, IngredientRow>("IngredientUpdateRate", r =>
             {
-                var ingredient = _c.Products.Find(x => x.ProductId == r.IngredientId);
+                var ingredient = _c.Products.Find(x => x.ProductId == r.RawMaterialId);
                 if (ingredient == null || _c.Products.All(x => x.ProductId != r.ProductId))
                 {
                     throw new Refusal("Produkti nuk ekziston!");
                 }
 
-                var cur = _c.Ingredients.Find(x => x.ProductId == r.ProductId && x.IngredientId == r.IngredientId);
+                var cur = _c.Ingredients.Find(x => x.ProductId == r.ProductId && x.RawMaterialId == r.RawMaterialId);
                 if (cur == null)
                 {
-                    _c.Ingredients.Add(cur = new IngredientRow { ProductIngredientId = (int)_c.Next(_c.Ingredients, x => x.ProductIngredientId), ProductId = r.ProductId, IngredientId = r.IngredientId });
+                    _c.Ingredients.Add(cur = new IngredientRow { ProductIngredientId = (int)_c.Next(_c.Ingredients, x => x.ProductIngredientId), ProductId = r.ProductId, RawMaterialId = r.RawMaterialId });
                 }
 
                 cur.Ingredient = ingredient.Name;
                 cur.Rate = r.Rate;
                 return cur;
             });
-            W<IngredientRow, bool>("ProductIngredientDelete", r => _c.Ingredients.RemoveAll(x => r.ProductIngredientId > 0 ? x.ProductIngredientId == r.ProductIngredientId : x.ProductId == r.ProductId && x.IngredientId == r.IngredientId) > 0);
+            W<IngredientRow, bool>("ProductIngredientDelete", r => _c.Ingredients.RemoveAll(x => r.ProductIngredientId > 0 ? x.ProductIngredientId == r.ProductIngredientId : x.ProductId == r.ProductId && x.RawMaterialId == r.RawMaterialId) > 0);
 
             R<int, PriceCategoryList>("PriceCategoryGetAll", _ => Make<PriceCategoryList, PriceCategory>(_c.PriceCategories.OrderBy(x => x.Sort)));
             W<PriceCategory, PriceCategory>("PriceCategoryInsert", pc =>
@@ -915,7 +915,7 @@ namespace Garvirix.Backend
             var p = _c.Products.Find(x => x.ProductId == productId);
             if (p != null && p.IsComposite)
             {
-                return _c.Ingredients.Where(x => x.ProductId == productId).Select(x => new KeyValuePair<int, decimal>(x.IngredientId, qty * x.Rate));
+                return _c.Ingredients.Where(x => x.ProductId == productId).Select(x => new KeyValuePair<int, decimal>(x.RawMaterialId, qty * x.Rate));
             }
 
             return new[] { new KeyValuePair<int, decimal>(productId, qty) };

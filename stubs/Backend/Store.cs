@@ -91,7 +91,7 @@ namespace Garvirix.Backend
     {
         public int ProductIngredientId { get; set; }
         public int ProductId { get; set; }
-        public int IngredientId { get; set; }
+        public int RawMaterialId { get; set; }
         public string Ingredient { get; set; }
         public decimal Rate { get; set; }
     }

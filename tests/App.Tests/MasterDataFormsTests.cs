@@ -197,6 +197,26 @@ namespace Garvirix.Tests
         }
 
         [Fact]
+        public void Users_CancelledShiftClosing_PutsTheSalesBackInAnOpenShift()
+        {
+            var cashier = ApiClientV2.UserListGet().Single(u => u.Username == BackendServer.CashierName);
+            var cola = ApiClientV2.ProductListGet().First();
+            var sale = ApiClientV2.SaleInsert(new SaleFilter
+            {
+                Sale = new Sale { UserId = cashier.UserId, TableId = ApiClientV2.TableListGet()[0].TableId, Status = SaleStatus.Ekzekutuar },
+                SaleDetailList = new SaleDetailList { new SaleDetail { ProductId = cola.ProductId, Product = cola.Name, Quantity = 1, Price = cola.Price } }
+            });
+            Assert.True(ApiClientV2.PaymentCloseShift(new Payment { UserId = cashier.UserId, Printed = true }).PaymentId > 0);
+            var frm = Open<FrmUsers>("BtnUsers_ItemClick");
+            SelectRow(frm, "Username", BackendServer.CashierName);
+
+            Call(frm, "BtnCancelShift_ItemClick", null, null);
+
+            Assert.Equal(Lang.SuccessEdit, _messages.Last());
+            Assert.Equal(0, ApiClientV2.SaleGet(sale.SaleId).PaymentId);
+        }
+
+        [Fact]
         public void Password_Changed_TheNewPinLogsIn()
         {
             RunModal<FrmPassword>(() => Call(_admin, "BtnChangePass_ItemClick", null, null), frm =>
@@ -261,6 +281,30 @@ namespace Garvirix.Tests
         }
 
         [Fact]
+        public void ProductsAdd_Clone_IsANewProductWithoutStock()
+        {
+            var products = new FrmProducts();
+            products.Show();
+            SelectRow(products, "Name", "Coca Cola");
+
+            RunModal<FrmProductsAdd>(() => Call(products, "BtnCloneRc_ItemClick", null, null), frm =>
+            {
+                Field<TextEdit>(frm, "txtName").Text = "Coca Cola Zero";
+                Click(frm, "BtnSave_Click");
+            });
+
+            Assert.Empty(_messages);
+            var cola = ApiClientV2.ProductListGet().Single(p => p.Name == "Coca Cola");
+            var clone = ApiClientV2.ProductListGet().Single(p => p.Name == "Coca Cola Zero");
+            Assert.NotEqual(cola.ProductId, clone.ProductId);
+            Assert.Equal(cola.Price, clone.Price);
+            Assert.Equal(cola.CategoryId, clone.CategoryId);
+            Assert.Equal(0m, clone.Stock);
+            Assert.Equal("", clone.Barcode);
+            Assert.NotEqual(0m, cola.Stock);
+        }
+
+        [Fact]
         public void ProductsAdd_CompositeProductKeepsItsIngredients()
         {
             var cola = ApiClientV2.ProductListGet().First();
@@ -279,6 +323,7 @@ namespace Garvirix.Tests
             });
             Click(frm, "BtnSave_Click");
 
+            Assert.Empty(_messages);
             Assert.True(frm._product.IsComposite);
             var ingredient = Assert.Single(ApiClientV2.ProductIngredientListGet(frm._product.ProductId));
             Assert.Equal(cola.ProductId, ingredient.RawMaterialId);

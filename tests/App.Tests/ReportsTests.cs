@@ -69,8 +69,8 @@ namespace Garvirix.Tests
             Click(frm, "BtnRefresh_ItemClick");
 
             var row = Rows(frm).Single();
-            var dbg = ApiClientV2.ReportListProfit(new SearchData { DateFrom = DateTime.UtcNow.AddHours(-1), DateTo = DateTime.UtcNow.AddHours(1) }).Single();
-            Assert.Equal("x", $"{dbg.SaleAmount} {dbg.Cost} {dbg.Amount} | {string.Join(",", row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName))}");
+            var dsrc = (DataTable)Field<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
+            Assert.Equal("x", string.Join(",", dsrc.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + dsrc.Rows[0][c])) + " rows " + dsrc.Rows.Count + " same " + ReferenceEquals(dsrc.Rows[0], row));
             Assert.Equal(new object[] { 600m, 275m, 50m, 275m }, row.ItemArray);
             var file = SaveAs(() => Click(frm, "BtnExporto_ItemClick"), "fitimi.xlsx");
             Assert.Equal(new object[] { 600d, 275d, 50d, 275d }, XlsxRow(file, 2, 4));

@@ -223,8 +223,9 @@ public partial class FrmCategories : RibbonForm
     private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
     {
         CategoryCache.Reset();
+        int id = _categoryId;
         FillCategories();
-        SelectCategory(_categoryId);
+        SelectCategory(id);
     }
 
     protected override bool ProcessDialogKey(Keys keyData)

@@ -163,8 +163,9 @@ public partial class FrmClients : RibbonForm
 
     private void BtnSearch_ItemClick(object sender, ItemClickEventArgs e)
     {
+        int id = _clientId;
         FillClients();
-        SelectClient(_clientId);
+        SelectClient(id);
     }
 
     private void BtnAdd_ItemClick(object sender, ItemClickEventArgs e)

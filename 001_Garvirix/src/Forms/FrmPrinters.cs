@@ -258,8 +258,9 @@ public partial class FrmPrinters : RibbonForm
     private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
     {
         PrinterCache.Reset();
+        int id = _printerId;
         FillPrinters();
-        SelectPrinter(_printerId);
+        SelectPrinter(id);
     }
 
     protected override bool ProcessDialogKey(Keys keyData)

@@ -77,9 +77,10 @@ public partial class FrmProductsAdd : XtraForm
             }
             else
             {
-                // A clone starts with no stock of its own.
+                // A clone starts with no stock of its own, and a barcode names one product only.
                 Text = Lang.Klono;
                 txtStock.Text = "0";
+                txtBarcode.Text = "";
             }
         }
 

@@ -233,8 +233,9 @@ public partial class FrmTvshs : RibbonForm
     private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
     {
         TvshCache.Reset();
+        int id = _tvshId;
         FillTvshs();
-        SelectTvsh(_tvshId);
+        SelectTvsh(id);
     }
 
     protected override bool ProcessDialogKey(Keys keyData)

@@ -156,10 +156,11 @@ public partial class FrmUnits : RibbonForm
                 return;
             }
 
-            ApiClientV2.UnitUpdate(new Unit { UnitId = _unitId, Name = txtName.Text.Trim() });
+            Unit unit = new Unit { UnitId = _unitId, Name = txtName.Text.Trim() };
+            ApiClientV2.UnitUpdate(unit);
             UnitCache.Reset();
             FillUnits();
-            SelectUnit(_unitId);
+            SelectUnit(unit.UnitId);
         }
         catch (POSException ex)
         {
@@ -174,8 +175,9 @@ public partial class FrmUnits : RibbonForm
     private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
     {
         UnitCache.Reset();
+        int id = _unitId;
         FillUnits();
-        SelectUnit(_unitId);
+        SelectUnit(id);
     }
 
     protected override bool ProcessDialogKey(Keys keyData)

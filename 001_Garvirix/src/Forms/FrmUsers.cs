@@ -243,8 +243,9 @@ public partial class FrmUsers : RibbonForm
     private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
     {
         UserCache.Reset();
+        int id = _userId;
         FillUsers();
-        SelectUser(_userId);
+        SelectUser(id);
     }
 
     /// <summary>

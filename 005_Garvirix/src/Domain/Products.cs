@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Serialization;
 
 namespace Garvirix.Domain
 {
@@ -77,8 +79,26 @@ namespace Garvirix.Domain
         public string Name { get; set; }
         public bool UseTimeRange { get; set; }
         public int Sort { get; set; }
+        [JsonConverter(typeof(TimeSpanConverter))]
         public TimeSpan StartTime { get; set; }
+        [JsonConverter(typeof(TimeSpanConverter))]
         public TimeSpan EndTime { get; set; }
+    }
+
+    /// <summary>
+    /// Times of day travel as "hh:mm:ss"; System.Text.Json 5 has no TimeSpan support of its own.
+    /// </summary>
+    public class TimeSpanConverter : JsonConverter<TimeSpan>
+    {
+        public override TimeSpan Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            return TimeSpan.Parse(reader.GetString());
+        }
+
+        public override void Write(Utf8JsonWriter writer, TimeSpan value, JsonSerializerOptions options)
+        {
+            writer.WriteStringValue(value.ToString(@"hh\:mm\:ss"));
+        }
     }
 
     public class PriceCategoryList : List<PriceCategory>
