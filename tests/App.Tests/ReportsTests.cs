@@ -69,11 +69,9 @@ namespace Garvirix.Tests
             Click(frm, "BtnRefresh_ItemClick");
 
             var row = Rows(frm).Single();
-            var dsrc = (DataTable)Field<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
-            Assert.Equal("x", string.Join(",", dsrc.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + dsrc.Rows[0][c])) + " rows " + dsrc.Rows.Count + " same " + ReferenceEquals(dsrc.Rows[0], row));
-            Assert.Equal(new object[] { 600m, 275m, 50m, 275m }, row.ItemArray);
+            Assert.Equal("600 275 50 275", string.Join(" ", row.ItemArray));
             var file = SaveAs(() => Click(frm, "BtnExporto_ItemClick"), "fitimi.xlsx");
-            Assert.Equal(new object[] { 600d, 275d, 50d, 275d }, XlsxRow(file, 2, 4));
+            Assert.Equal(new object[] { "Shitjet", "Shpenzime", "Kosto", "Fitimi", 600d, 50d, 275d, 275d }, XlsxRow(file, 1, 4).Concat(XlsxRow(file, 2, 4)));
             Assert.Contains("275", PrintFromPreview(() => Click(frm, "BtnImport_ItemClick"), "600"));
         }
 

@@ -142,7 +142,7 @@ partial class FrmClients
         gridControl1.MainView = gridView1;
         gridControl1.MenuManager = ribbon;
         gridControl1.Name = "gridControl1";
-        gridControl1.Size = new System.Drawing.Size(620, 442);
+        gridControl1.Size = new System.Drawing.Size(560, 442);
         gridControl1.TabIndex = 1;
         gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView1 });
         // 
@@ -215,9 +215,9 @@ partial class FrmClients
         panelControl1.Controls.Add(label5);
         panelControl1.Controls.Add(txtMobile);
         panelControl1.Dock = System.Windows.Forms.DockStyle.Right;
-        panelControl1.Location = new System.Drawing.Point(620, 158);
+        panelControl1.Location = new System.Drawing.Point(560, 158);
         panelControl1.Name = "panelControl1";
-        panelControl1.Size = new System.Drawing.Size(380, 442);
+        panelControl1.Size = new System.Drawing.Size(440, 442);
         panelControl1.TabIndex = 2;
         // 
         // label1
@@ -226,17 +226,17 @@ partial class FrmClients
         label1.Appearance.Options.UseFont = true;
         label1.Location = new System.Drawing.Point(15, 23);
         label1.Name = "label1";
-        label1.Size = new System.Drawing.Size(90, 19);
+        label1.Size = new System.Drawing.Size(170, 19);
         label1.TabIndex = 0;
         label1.Text = "Emri:";
         // 
         // txtName
         // 
-        txtName.Location = new System.Drawing.Point(110, 20);
+        txtName.Location = new System.Drawing.Point(190, 20);
         txtName.Name = "txtName";
         txtName.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
         txtName.Properties.Appearance.Options.UseFont = true;
-        txtName.Size = new System.Drawing.Size(250, 26);
+        txtName.Size = new System.Drawing.Size(230, 26);
         txtName.TabIndex = 1;
         // 
         // label2
@@ -245,19 +245,19 @@ partial class FrmClients
         label2.Appearance.Options.UseFont = true;
         label2.Location = new System.Drawing.Point(15, 63);
         label2.Name = "label2";
-        label2.Size = new System.Drawing.Size(90, 19);
+        label2.Size = new System.Drawing.Size(170, 19);
         label2.TabIndex = 2;
         label2.Text = "IdType";
         // 
         // cbxIdType
         // 
-        cbxIdType.Location = new System.Drawing.Point(110, 60);
+        cbxIdType.Location = new System.Drawing.Point(190, 60);
         cbxIdType.Name = "cbxIdType";
         cbxIdType.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
         cbxIdType.Properties.Appearance.Options.UseFont = true;
         cbxIdType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
         cbxIdType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        cbxIdType.Size = new System.Drawing.Size(250, 26);
+        cbxIdType.Size = new System.Drawing.Size(230, 26);
         cbxIdType.TabIndex = 3;
         // 
         // label3
@@ -266,17 +266,17 @@ partial class FrmClients
         label3.Appearance.Options.UseFont = true;
         label3.Location = new System.Drawing.Point(15, 103);
         label3.Name = "label3";
-        label3.Size = new System.Drawing.Size(90, 19);
+        label3.Size = new System.Drawing.Size(170, 19);
         label3.TabIndex = 4;
         label3.Text = "NIPT";
         // 
         // txtNipt
         // 
-        txtNipt.Location = new System.Drawing.Point(110, 100);
+        txtNipt.Location = new System.Drawing.Point(190, 100);
         txtNipt.Name = "txtNipt";
         txtNipt.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
         txtNipt.Properties.Appearance.Options.UseFont = true;
-        txtNipt.Size = new System.Drawing.Size(250, 26);
+        txtNipt.Size = new System.Drawing.Size(230, 26);
         txtNipt.TabIndex = 5;
         // 
         // label4
@@ -285,17 +285,17 @@ partial class FrmClients
         label4.Appearance.Options.UseFont = true;
         label4.Location = new System.Drawing.Point(15, 143);
         label4.Name = "label4";
-        label4.Size = new System.Drawing.Size(90, 19);
+        label4.Size = new System.Drawing.Size(170, 19);
         label4.TabIndex = 6;
         label4.Text = "Adresa:";
         // 
         // txtAddress
         // 
-        txtAddress.Location = new System.Drawing.Point(110, 140);
+        txtAddress.Location = new System.Drawing.Point(190, 140);
         txtAddress.Name = "txtAddress";
         txtAddress.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
         txtAddress.Properties.Appearance.Options.UseFont = true;
-        txtAddress.Size = new System.Drawing.Size(250, 26);
+        txtAddress.Size = new System.Drawing.Size(230, 26);
         txtAddress.TabIndex = 7;
         // 
         // label5
@@ -304,17 +304,17 @@ partial class FrmClients
         label5.Appearance.Options.UseFont = true;
         label5.Location = new System.Drawing.Point(15, 183);
         label5.Name = "label5";
-        label5.Size = new System.Drawing.Size(90, 19);
+        label5.Size = new System.Drawing.Size(170, 19);
         label5.TabIndex = 8;
         label5.Text = "Mobile";
         // 
         // txtMobile
         // 
-        txtMobile.Location = new System.Drawing.Point(110, 180);
+        txtMobile.Location = new System.Drawing.Point(190, 180);
         txtMobile.Name = "txtMobile";
         txtMobile.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
         txtMobile.Properties.Appearance.Options.UseFont = true;
-        txtMobile.Size = new System.Drawing.Size(250, 26);
+        txtMobile.Size = new System.Drawing.Size(230, 26);
         txtMobile.TabIndex = 9;
         // 
         // FrmClients

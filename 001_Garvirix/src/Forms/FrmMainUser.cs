@@ -174,7 +174,7 @@ namespace Garvirix.Forms
             if (!chbxPositionUpdate.Checked)
             {
                 SimpleButton sbn = sender as SimpleButton;
-                _table.TableId = (int)sbn.Tag;
+                _table = new Table() { TableId = (int)sbn.Tag };
                 // _table is replaced by the cached instance, so every later handler that reads
                 // _table.TableId works on the last table pressed or clicked.
                 _table = TableCache.Get(_table.TableId);
@@ -295,7 +295,7 @@ namespace Garvirix.Forms
             SimpleButton sbn = sender as SimpleButton;
             // Recording the table id on every MouseDown, right clicks included, makes the context
             // menu's Edit and Delete act on the button that was pressed.
-            _table.TableId = (int)sbn.Tag;
+            _table = new Table() { TableId = (int)sbn.Tag };
 
             isDragging = true;
         }

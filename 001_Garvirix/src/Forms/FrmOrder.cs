@@ -21,6 +21,7 @@ namespace Garvirix.Forms
     public partial class FrmOrder : XtraForm
     {
         private readonly bool _withTable;
+        private bool _chooseTable;
         private Table _table;
         /// <summary>
         /// The table's open sale, null until the first send.
@@ -73,9 +74,10 @@ namespace Garvirix.Forms
 
             // On its own the screen asks for a table, unless the IsShop option sells without
             // tables; then there is nothing to send to the kitchen and the bill is closed directly.
-            cbxTable.Visible = !_withTable && !OptionCache.GetBool(OptionType.IsShop);
-            btnKomanda.Visible = _withTable || cbxTable.Visible;
-            if (cbxTable.Visible)
+            _chooseTable = !_withTable && !OptionCache.GetBool(OptionType.IsShop);
+            cbxTable.Visible = _chooseTable;
+            btnKomanda.Visible = _withTable || _chooseTable;
+            if (_chooseTable)
             {
                 cbxTable.Properties.NullText = Lang.ZgjidhTavoline;
                 TableCache.Reset();
@@ -433,7 +435,7 @@ namespace Garvirix.Forms
         /// </summary>
         private bool SendOrder()
         {
-            if (_table == null && cbxTable.Visible)
+            if (_table == null && _chooseTable)
             {
                 Program.ShowWarning(Lang.ZgjidhTavoline);
                 return false;
@@ -596,7 +598,7 @@ namespace Garvirix.Forms
                 Close();
                 return;
             }
-            if (cbxTable.Visible)
+            if (_chooseTable)
             {
                 _table = null;
                 cbxTable.SelectedItem = null;
