@@ -111,6 +111,9 @@ namespace Garvirix
 
             foreach (SalePrint item in result)
             {
+                // Jobs come from every terminal: products, printers, tables, users and options are
+                // read afresh for each one.
+                Program.ResetCache();
                 Sale sale = ApiClientV2.SaleGet(item.SaleId);
                 SaleDetailList saleDetails = ApiClientV2.SaleDetailListGet(sale.SaleId);
                 User user = UserCache.Get(sale.UserId);
@@ -352,9 +355,9 @@ namespace Garvirix
                 line += 20;
 
                 // Looks the table up again by id, so the name printed is the one in the cache, not
-                // the one on the object passed in.
-                Table tbl = TableCache.Get(table.TableId);
-                e.Graphics.DrawString(Lang.Tavolina_ + tbl.Name, font1, Brushes.Black, 10, line);
+                // the one on the object passed in. A sale without a table (shop) prints no name.
+                Table tbl = TableCache.Get(sale.TableId);
+                e.Graphics.DrawString(Lang.Tavolina_ + tbl?.Name, font1, Brushes.Black, 10, line);
                 text = sale.CreatedOn.ToLocalTime().ToString("dd/MM/yyyy HH:mm");
                 size = e.Graphics.MeasureString(text, font1);
                 e.Graphics.DrawString(text, font1, Brushes.Black, width - size.Width, line);
@@ -829,8 +832,8 @@ namespace Garvirix
                 e.Graphics.DrawString(Lang.Sherbim + user.Username, font3, Brushes.Black, 10, line);
                 line += 20;
 
-                Table tbl = TableCache.Get(table.TableId);
-                e.Graphics.DrawString(Lang.Tavolina_ + tbl.Name, font3, Brushes.Black, 10, line);
+                Table tbl = TableCache.Get(sale.TableId);
+                e.Graphics.DrawString(Lang.Tavolina_ + tbl?.Name, font3, Brushes.Black, 10, line);
                 line += 20;
 
                 e.Graphics.DrawString(Lang.Data_ + sale.CreatedOn.ToLocalTime().ToString("dd/MM/yyyy HH:mm"), font3, Brushes.Black, 10, line);

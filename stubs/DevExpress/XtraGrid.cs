@@ -1263,6 +1263,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = e.Graphics;
             var area = e.MarginBounds;
+            // Mono's libgdiplus prints text in points whatever the page unit (and none in a layout
+            // rectangle under the default unit), so there the page is laid out in points.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                area = new Rectangle(area.X * 72 / 100, area.Y * 72 / 100, area.Width * 72 / 100, area.Height * 72 / 100);
+            }
             var font = _grid?.Font ?? Control.DefaultFont;
             var h = (int)font.GetHeight(g) + 6;
             var cols = ColumnBounds(new Rectangle(area.Left, area.Top, area.Width, h), 0);

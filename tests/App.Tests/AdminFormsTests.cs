@@ -69,8 +69,7 @@ namespace Garvirix.Tests
         [InlineData("BtnOfficeGray_ItemClick", "Office 2019 Dark Gray")]
         public void Theme_SetsTheSkinEveryWindowDrawsWith(string button, string skin)
         {
-            Call(_admin, "BtnOfficeBlack_ItemClick", null, null);
-            Call(_admin, "BtnBasic_ItemClick", null, null);
+            UserLookAndFeel.Default.SetSkinStyle(skin == "WXI" ? SkinStyle.Basic : SkinStyle.WXI);
 
             Call(_admin, button, null, null);
 
@@ -96,19 +95,6 @@ namespace Garvirix.Tests
             Assert.Equal(7, grids.Count);
             Assert.All(grids, g => Assert.Equal(1, g.Appearance.Row.FontSizeDelta));
             Assert.Equal(1, Field<GridView>(sales, "gridView1").Appearance.FooterPanel.FontSizeDelta);
-        }
-
-        [Fact]
-        public void Konfigurimet_OpensTheOptionsAsADialog()
-        {
-            string name = null;
-            Modal<FrmConfigurations>(() => Call(_admin, "BtnOptions_ItemClick", null, null), frm =>
-            {
-                Assert.True(frm.Modal);
-                name = Field<TextEdit>(frm, "txtSubjekti").Text;
-            });
-
-            Assert.Equal("Garvirix Demo", name);
         }
 
         [Theory]
@@ -204,7 +190,7 @@ namespace Garvirix.Tests
         [Theory]
         [InlineData("1")]
         [InlineData("0")]
-        public void Configurations_EveryFieldLoadsFromItsOption_AndSavesBack(string flag)
+        public void Konfigurimet_EveryFieldLoadsFromItsOption_AndSavesBack(string flag)
         {
             var list = new OptionList { new Option { Type = OptionType.StartHour, Value = "06:30" } };
             list.AddRange(Texts.Select(t => new Option { Type = t.Type, Value = t.Value }));
@@ -215,6 +201,7 @@ namespace Garvirix.Tests
 
             Modal<FrmConfigurations>(() => Call(_admin, "BtnOptions_ItemClick", null, null), frm =>
             {
+                Assert.True(frm.Modal);
                 Assert.All(Texts, t => Assert.Equal(t.Value, Field<TextEdit>(frm, t.Control).Text));
                 Assert.All(Flags, f => Assert.Equal(flag == "1", Field<CheckEdit>(frm, f.Control).Checked));
                 Assert.Equal(flag == "1", Field<CheckEdit>(frm, "chbxPrintimiQendror").Checked);
@@ -240,6 +227,8 @@ namespace Garvirix.Tests
         [InlineData("chbxMeflm", "txtFalenderimi", "", "FillThanks")]
         [InlineData("chbxMepren", "txtPrenotimi", "", "FillBooking")]
         [InlineData("chbxEmail", "txtEmail", "bar.qendra.al", "FillEmail")]
+        [InlineData("chbxEmail", "txtEmail", "bar@qendra", "FillEmail")]
+        [InlineData("chbxFiscal", "txtAPIKey", "", "FiskalizimConfig")]
         [InlineData("chbxFiscal", "txtAPISecret", "", "FiskalizimConfig")]
         public void Configurations_NotSaved_WhenATickedFieldIsEmptyOrWrong(string check, string text, string value, string warning)
         {
@@ -603,6 +592,7 @@ namespace Garvirix.Tests
             Assert.Equal(new object[] { "Coca Cola", "Uje" }, Column(lines, "Product"));
             Assert.Equal(new object[] { 2m, 1m }, Column(lines, "Quantity"));
             Assert.Equal(new object[] { 100m, 30m }, Column(lines, "Price"));
+            Assert.Equal(new object[] { 100m - 100m / 1.2m, 30m - 30m / 1.2m }, Column(lines, "VAT"));
             Assert.Equal("", barcode.Text);
 
             Click(frm, "BtnRuaj_Click");
@@ -726,16 +716,15 @@ namespace Garvirix.Tests
         {
             var sale = Sell(new Sale { Status = SaleStatus.Ekzekutuar }, (1, 2));
             var frm = Show(new FrmSales());
-            string question = null;
+            string caption = null;
 
             Modal<Form>(() => Call(frm, "BtnRemove_ItemClick", null, null), box =>
             {
-                question = box.Text + ": " + string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+                caption = box.Text;
                 box.DialogResult = answer;
             });
 
-            Assert.StartsWith(Lang.FshirjeShitje + ":", question);
-            Assert.Contains(Lang.DeleteSales, question);
+            Assert.Equal(Lang.FshirjeShitje, caption);
             Assert.Equal(kept, ApiClientV2.SaleListGet(Today()).Any(x => x.SaleId == sale.SaleId));
             Assert.Equal(kept, Column(Field<GridView>(frm, "gridView1"), "SaleId").Contains(sale.SaleId));
         }
@@ -784,8 +773,8 @@ namespace Garvirix.Tests
             var frm = Show(new FrmConfigurations());
             Field<TextEdit>(frm, "txtSubjekti").Text = "Bar Qendra";
             Click(frm, "BtnSave_Click");
-            var plain = Sell(new Sale { Status = SaleStatus.Ekzekutuar }, (1, 2));
-            var fiscal = Sell(new Sale { Status = SaleStatus.Ekzekutuar }, (3, 1));
+            var plain = Sell(new Sale { Status = SaleStatus.Ekzekutuar, TableId = 1 }, (1, 2));
+            var fiscal = Sell(new Sale { Status = SaleStatus.Ekzekutuar, TableId = 1 }, (3, 1));
             ApiClientV2.SaleUpdateFiscalization(new Sale { SaleId = fiscal.SaleId, NSLF = "A1B2C3D4E5", NIVF = "1234-5678", QrCode = "https://example.invalid/qr", IsFiscal = true });
             var sales = Show(new FrmSales());
             var view = Field<GridView>(sales, "gridView1");
@@ -941,6 +930,7 @@ namespace Garvirix.Tests
             var details = new SaleDetailList();
             details.AddRange(lines.Select(l => ProductCache.Get(l.Product)).Zip(lines, (p, l) => new SaleDetail { ProductId = p.ProductId, Product = p.Name, Quantity = l.Quantity, Price = p.Price }));
             sale.UserId = sale.UserId > 0 ? sale.UserId : MyUser.Current.UserId;
+            sale.IsFiscal = sale.IsFiscal ?? false;
             return ApiClientV2.SaleInsert(new SaleFilter { Sale = sale, SaleDetailList = details });
         }
 

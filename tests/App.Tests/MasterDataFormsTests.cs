@@ -438,16 +438,17 @@ namespace Garvirix.Tests
         }
 
         /// <summary>
-        /// Runs <paramref name="open"/>, which shows a modal T, and drives that dialog from a timer
-        /// of its message loop; a failure inside the dialog closes it and is thrown afterwards.
+        /// Runs <paramref name="open"/>, which shows a modal T, and drives that new dialog from a
+        /// timer of its message loop; a failure inside the dialog closes it and is thrown afterwards.
         /// </summary>
         private static void RunModal<T>(System.Action open, Action<T> drive) where T : Form
         {
             Exception failure = null;
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
                 if (form == null)
                 {
                     return;

@@ -92,6 +92,7 @@ namespace Garvirix.Tests
                 SetOption(OptionType.APIKey, "test-key");
                 SetOption(OptionType.APISecret, secret);
                 SetOption(OptionType.FiskalizimiQendror, "1");
+                SetOption(OptionType.KamarieriBenFaturaPaMbyllurSesionin, "1");
                 var main = Cashier();
                 var order = OpenTable(main, Table1);
                 Call(order, "BtnProduct_Click", Tile(order, "Kafe"), EventArgs.Empty);
@@ -432,8 +433,14 @@ namespace Garvirix.Tests
                 form.Close();
             };
             timer.Start();
-            open();
-            timer.Dispose();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             if (failure != null)
             {
                 throw failure;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -22,8 +23,8 @@ namespace Garvirix.Tests
         private readonly User _cashier;
         private readonly string _code = new Random().Next(100000, 999999).ToString();
         private readonly string _company;
-        private readonly System.Collections.Generic.HashSet<string> _receipt = CupsPdf.Files("Receipt");
-        private readonly System.Collections.Generic.HashSet<string> _kitchen = CupsPdf.Files("Kitchen");
+        private readonly HashSet<string> _receipt = CupsPdf.Files("Receipt");
+        private readonly HashSet<string> _kitchen = CupsPdf.Files("Kitchen");
 
         public PrintingTests()
         {
@@ -55,9 +56,9 @@ namespace Garvirix.Tests
             Send(Line(Cola, 2), Line(Kafe, 1, "pa sheqer"));
             PrinterManager.CheckAndPrintInvoices();
 
-            string kitchen = CupsPdf.WaitForText("Kitchen", _kitchen, "* " + _code + " *", "POROSI", "Kafe", "pa sheqer", "Tavolina 1");
+            string kitchen = Printed("Kitchen", _kitchen, "* " + _code + " *", "POROSI", "Kafe", "pa sheqer", "Tavolina 1");
             Assert.DoesNotContain("Coca Cola", kitchen);
-            string bar = CupsPdf.WaitForText("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola");
+            string bar = Printed("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola");
             Assert.DoesNotContain("Kafe", bar);
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
@@ -71,7 +72,7 @@ namespace Garvirix.Tests
             PrinterManager.CheckAndPrintInvoices();
 
             Assert.Matches(@"2 x 150\.00\s+300[\s\S]*1 x 60\.00\s+60[\s\S]*TOTALI\(LEK\):\s+360",
-                CupsPdf.WaitForText("Receipt", _receipt, _company, "FATURË", _code, "TOTALI(LEK)"));
+                Printed("Receipt", _receipt, _company, "FATURË", _code, "TOTALI(LEK)"));
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
@@ -83,7 +84,7 @@ namespace Garvirix.Tests
             Close(Send(Line(Cola, 1)));
             PrinterManager.CheckAndPrintInvoices();
 
-            Assert.NotNull(CupsPdf.WaitForText("Receipt", _receipt, "* " + _code + " *", "KODI"));
+            Printed("Receipt", _receipt, "* " + _code + " *", "KODI");
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
@@ -96,7 +97,7 @@ namespace Garvirix.Tests
             PrinterManager.CheckAndPrintInvoices();
 
             Assert.Matches(@"2 x 150\.00\s+300\.00[\s\S]*1 x 100\.00\s+100\.00[\s\S]*1 x 60\.00\s+60\.00[\s\S]*TOTALI\(LEK\):\s+460",
-                CupsPdf.WaitForText("Receipt", _receipt, _company, "FATURË TOTALE", _code, "Tavolina 1", "TOTALI(LEK)"));
+                Printed("Receipt", _receipt, _company, "FATURË TOTALE", _code, "Tavolina 1", "TOTALI(LEK)"));
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
@@ -113,7 +114,7 @@ namespace Garvirix.Tests
             Close(sale);
             PrinterManager.CheckAndPrintInvoices();
 
-            string text = CupsPdf.WaitForText("Receipt", _receipt, "FATURË TATIMORE", _company, "NSLF:0A1B2C3D4E5F60718293A4B5C6D7E8F9",
+            string text = Printed("Receipt", _receipt, "FATURË TATIMORE", _company, "NSLF:0A1B2C3D4E5F60718293A4B5C6D7E8F9",
                 "NIVF:12345678-9abc-def0-1234-56789abcdef0", _code + "/" + DateTime.UtcNow.Year + "/" + _cashier.TCRCode);
             Assert.Contains(ApiClientV2.CompanyGet(1).NIPT, text);
             Assert.Contains(_cashier.OperatorCode, text);
@@ -131,7 +132,7 @@ namespace Garvirix.Tests
             PrinterManager.CheckAndPrintPayments();
 
             Assert.Matches(@"Xhiro\(LEK\)\s+510\.00[\s\S]*Coca Cola\s+3 x 150\.00\s+450\.00[\s\S]*Uje\s+1 x 60\.00\s+60\.00",
-                CupsPdf.WaitForText("Receipt", _receipt, _company, "MBYLLJE TURNI", _cashier.Username, "Xhiro"));
+                Printed("Receipt", _receipt, _company, "MBYLLJE TURNI", _cashier.Username, "Xhiro"));
             Assert.Empty(ApiClientV2.PaymentListGetUnPrinted());
         }
 
@@ -143,9 +144,9 @@ namespace Garvirix.Tests
             AssignPrinter(Kafe, "Kitchen");
             var sale = Send(Line(Cola, 2), Line(Kafe, 1, "e forte"));
             PrinterManager.CheckAndPrintInvoices();
-            CupsPdf.WaitForText("Kitchen", _kitchen, "* " + _code + " *", "e forte");
-            CupsPdf.WaitForText("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola");
-            CupsPdf.WaitForText("Receipt", _receipt, _company, "FATURË", "Kafe");
+            Printed("Kitchen", _kitchen, "* " + _code + " *", "e forte");
+            Printed("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola");
+            Printed("Receipt", _receipt, _company, "FATURË", "Kafe");
             var receipt = CupsPdf.Files("Receipt");
             var kitchen = CupsPdf.Files("Kitchen");
 
@@ -155,10 +156,10 @@ namespace Garvirix.Tests
             Send(lines.ToArray());
             PrinterManager.CheckAndPrintInvoices();
 
-            string bill = CupsPdf.WaitForText("Receipt", receipt, _company, "FATURË", _code, "TOTALI(LEK)");
+            string bill = Printed("Receipt", receipt, _company, "FATURË", _code, "TOTALI(LEK)");
             Assert.Matches(@"1 x 150\.00\s+150[\s\S]*1 x 60\.00\s+60[\s\S]*TOTALI\(LEK\):\s+210", bill);
             Assert.DoesNotContain("Kafe", bill);
-            Assert.Matches(@"Coca Cola\s+1\s+Uje\s+1", CupsPdf.WaitForText("Receipt", receipt, "* " + _code + " *", "POROSI", "Uje"));
+            Assert.Matches(@"Coca Cola\s+1\s+Uje\s+1", Printed("Receipt", receipt, "* " + _code + " *", "POROSI", "Uje"));
             Thread.Sleep(2000);
             Assert.Empty(NewFiles("Kitchen", kitchen).Where(f => Text(f).Contains(_code)));
         }
@@ -177,9 +178,41 @@ namespace Garvirix.Tests
 
             PrinterManager.CheckAndPrintInvoices();
 
-            Assert.Contains(printed, CupsPdf.WaitForText("Receipt", _receipt, printed, _company));
+            Printed("Receipt", _receipt, printed, _company);
             Thread.Sleep(2000);
             Assert.DoesNotContain(NewFiles("Receipt", _receipt), f => Text(f).Contains(notPrinted) && Text(f).Contains(_company));
+        }
+
+        [Fact]
+        public void ShopSaleWithoutTable_TicketAndPartialBillStillListTheLines()
+        {
+            SetOption(OptionType.IsShop, "1");
+            SetOption(OptionType.PrintimFatureBanak, "1");
+            SetOption(OptionType.PrintimFatureCdoPorosi, "1");
+
+            Send(0, Line(Cola, 2));
+            PrinterManager.CheckAndPrintInvoices();
+
+            Assert.Matches(@"Sasia\s+Coca Cola\s+2", Printed("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola"));
+            Assert.Matches(@"2 x 150\.00\s+300[\s\S]*TOTALI\(LEK\):\s+300", Printed("Receipt", _receipt, _company, "FATURË", "TOTALI(LEK)"));
+        }
+
+        [Fact]
+        public void ProductAddedOnAnotherTerminal_ItsTicketPrints()
+        {
+            SetOption(OptionType.PrintimFatureBanak, "1");
+            Assert.NotNull(ProductCache.Get(Cola));
+            var cola = ApiClientV2.ProductListGet().Single(p => p.ProductId == Cola);
+            var birre = ApiClientV2.ProductInsert(new ProductFilter { Products = new Product
+            {
+                Name = "Birre Korca", CategoryId = cola.CategoryId, UnitId = cola.UnitId, TvshId = cola.TvshId, Price = 200, Stock = 10, IsForSale = true,
+            } });
+
+            Send(Line(birre.ProductId, 1));
+            PrinterManager.CheckAndPrintInvoices();
+
+            Printed("Receipt", _receipt, "* " + _code + " *", "POROSI", "Birre Korca");
+            Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
         [Fact]
@@ -193,9 +226,9 @@ namespace Garvirix.Tests
             Send(Line(Cola, 1), Line(Kafe, 1), Line(Uje, 1));
             PrinterManager.CheckAndPrintInvoices();
 
-            Assert.NotNull(CupsPdf.WaitForText("Kitchen", _kitchen, "* " + _code + " *", "Uje"));
-            Assert.NotNull(CupsPdf.WaitForText("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola"));
-            Assert.NotNull(CupsPdf.WaitForText("Receipt", _receipt, _company, "FATURË", "Kafe", "TOTALI(LEK)"));
+            Printed("Kitchen", _kitchen, "* " + _code + " *", "Uje");
+            Printed("Receipt", _receipt, "* " + _code + " *", "POROSI", "Coca Cola");
+            Printed("Receipt", _receipt, _company, "FATURË", "Kafe", "TOTALI(LEK)");
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
@@ -207,7 +240,7 @@ namespace Garvirix.Tests
 
             PrinterManager.Start();
 
-            Assert.NotNull(CupsPdf.WaitForText("Receipt", _receipt, _company, "FATURË TOTALE", _code));
+            Printed("Receipt", _receipt, _company, "FATURË TOTALE", _code);
             Assert.Empty(ApiClientV2.SalePrintListGetUnprinted());
         }
 
@@ -226,7 +259,6 @@ namespace Garvirix.Tests
         private static void SetOption(OptionType type, string value)
         {
             ApiClientV2.OptionUpdate(new Option { Type = type, Value = value });
-            Program.ResetCache();
         }
 
         /// <summary>
@@ -239,7 +271,6 @@ namespace Garvirix.Tests
             var product = ApiClientV2.ProductListGet().Single(p => p.ProductId == productId);
             product.PrinterId = printer.PrinterId;
             ApiClientV2.ProductUpdate(new ProductFilter { Products = product });
-            Program.ResetCache();
         }
 
         private static SaleDetail Line(int productId, decimal quantity, string notes = null)
@@ -253,11 +284,16 @@ namespace Garvirix.Tests
         /// </summary>
         private Sale Send(params SaleDetail[] lines)
         {
+            return Send(Table, lines);
+        }
+
+        private Sale Send(int table, params SaleDetail[] lines)
+        {
             var details = new SaleDetailList();
             details.AddRange(lines);
             return ApiClientV2.SaleInsertOrUpdate(new SaleFilter
             {
-                Sale = new Sale { UserId = _cashier.UserId, PersonId = _cashier.UserId, TableId = Table, Status = SaleStatus.Porositur },
+                Sale = new Sale { UserId = _cashier.UserId, PersonId = _cashier.UserId, TableId = table, Status = SaleStatus.Porositur },
                 SaleDetailList = details,
             });
         }
@@ -267,7 +303,17 @@ namespace Garvirix.Tests
             ApiClientV2.SaleUpdate(new SaleFilter { Sale = new Sale { SaleId = sale.SaleId, UserId = _cashier.UserId, Status = SaleStatus.Ekzekutuar } });
         }
 
-        private static string[] NewFiles(string queue, System.Collections.Generic.ISet<string> before)
+        /// <summary>
+        /// The text of the page that came out on the queue with every part.
+        /// </summary>
+        private static string Printed(string queue, ISet<string> before, params string[] parts)
+        {
+            string text = CupsPdf.WaitForText(queue, before, parts);
+            Assert.True(text != null && parts.All(text.Contains), queue + " printed no page with " + string.Join(", ", parts) + ":\n" + text);
+            return text;
+        }
+
+        private static string[] NewFiles(string queue, ISet<string> before)
         {
             return CupsPdf.Files(queue).Where(f => !before.Contains(f)).ToArray();
         }

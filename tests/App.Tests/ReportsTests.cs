@@ -72,7 +72,7 @@ namespace Garvirix.Tests
             Assert.Equal("600 275 50 275", string.Join(" ", row.ItemArray));
             var file = SaveAs(() => Click(frm, "BtnExporto_ItemClick"), "fitimi.xlsx");
             Assert.Equal(new object[] { "Shitjet", "Shpenzime", "Kosto", "Fitimi", 600d, 50d, 275d, 275d }, XlsxRow(file, 1, 4).Concat(XlsxRow(file, 2, 4)));
-            Assert.Contains("275", PrintFromPreview(() => Click(frm, "BtnImport_ItemClick"), "600"));
+            PrintFromPreview(() => Click(frm, "BtnImport_ItemClick"), "Shpenzime", "600.00", "50.00", "275.00");
         }
 
         [Theory]
@@ -123,7 +123,7 @@ namespace Garvirix.Tests
             }, rows);
             var file = SaveAs(() => Click(frm, "BtnExport_ItemClick"), "kartela.xlsx");
             Assert.Equal(Lang.Furnizimet, XlsxRow(file, 4, 1)[0]);
-            Assert.Contains(Lang.GjendjaFillestare, PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Coca Cola"));
+            PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Coca Cola", Lang.Furnizimet, "4,800.00", "900.00");
         }
 
         [Fact]
@@ -150,13 +150,12 @@ namespace Garvirix.Tests
                 var cells = wb.Worksheet(1).CellsUsed().Select(c => c.Value).ToList();
                 Assert.True(new object[] { "Coca Cola", "Kafe", 450d, 225d }.All(cells.Contains));
             }
-            Assert.Contains("Kafe", PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Coca Cola"));
+            PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Fitimi", "Coca Cola", "450.00", "Kafe", "225.00");
 
             var before = CupsPdf.Files("Receipt");
             Click(frm, "BtnPrintTermik_ItemClick");
-            var slip = CupsPdf.WaitForText("Receipt", before, Lang.Raport_Shitjet_sipas_Produkteve, "Coca Cola", "Kafe", "750");
-            Assert.Contains("450", slip);
-            Assert.Contains("750", slip);
+            var slip = CupsPdf.WaitForText("Receipt", before, Lang.Raport_Shitjet_sipas_Produkteve, "www.vendor.example", "Coca Cola", "Kafe");
+            Assert.Matches(@"Coca Cola\s+3\s+150\s+450\s[\s\S]*Kafe\s+3\s+100\s+300\s[\s\S]*\s750\s", slip);
         }
 
         [Fact]
@@ -239,13 +238,12 @@ namespace Garvirix.Tests
             {
                 Assert.Equal(4, wb.Worksheet(1).RowsUsed().Count());
             }
-            Assert.Contains("240", PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Uje"));
+            PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "shites", "Uje", "240.00");
 
             var before = CupsPdf.Files("Receipt");
             Click(frm, "BtnPrintTermik_ItemClick");
-            var slip = CupsPdf.WaitForText("Receipt", before, Lang.Mbyllje_Turni, "admin", "shites", "Coca Cola", "Uje");
-            Assert.Contains("600", slip);
-            Assert.Contains("240", slip);
+            var slip = CupsPdf.WaitForText("Receipt", before, Lang.Mbyllje_Turni, "www.pos-vendor.example", "shites", "Uje");
+            Assert.Matches(@"admin\s+Coca Cola\s+2 x 150[\s\S]*Kafe\s+3 x 100[\s\S]*\(LEK\)\s+600\s[\s\S]*shites\s+Uje\s+4 x 60[\s\S]*\(LEK\)\s+240\s", slip);
 
             users.EditValue = new DevComboBoxItem(BackendServer.CashierName, 2);
             Click(frm, "BtnFiltro_ItemClick");
@@ -360,15 +358,14 @@ namespace Garvirix.Tests
 
         /// <summary>
         /// Prints the document of the preview the action opens on the default printer (the
-        /// stand-in's "Receipt" queue) and returns the text of the PDF that holds <paramref name="part"/>.
+        /// stand-in's "Receipt" queue) and checks that a new PDF holds every part.
         /// </summary>
-        private static string PrintFromPreview(System.Action open, string part)
+        private static void PrintFromPreview(System.Action open, params string[] parts)
         {
             var before = CupsPdf.Files("Receipt");
             RunModal(f => f is PrintPreviewDialog, open, dialog => ((PrintPreviewDialog)dialog).Document.Print());
-            var text = CupsPdf.WaitForText("Receipt", before, part);
-            Assert.Contains(part, text);
-            return text;
+            var text = CupsPdf.WaitForText("Receipt", before, parts) ?? "";
+            Assert.True(parts.All(text.Contains), text);
         }
 
         /// <summary>

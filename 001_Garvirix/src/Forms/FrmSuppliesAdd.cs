@@ -503,7 +503,8 @@ namespace Garvirix.Forms
                     Unit = UnitCache.GetName(p.UnitId),
                     Barcode = p.Barcode,
                     Price = p.Cost,
-                    Quantity = 1.0M
+                    Quantity = 1.0M,
+                    VatRate = TvshCache.GetPercentage(p.TvshId)
                 };
                 _toSupplie.Add(item);
             }

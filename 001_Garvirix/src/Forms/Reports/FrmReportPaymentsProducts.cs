@@ -125,6 +125,12 @@ namespace Garvirix.Forms.Reports
 		{
 			try
 			{
+				// Mono's libgdiplus places printed text in points whatever the page unit, so there
+				// the lines are drawn in points too.
+				if (Type.GetType("Mono.Runtime") != null)
+				{
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+				}
 				var printerWidthCM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 				// Converts the configured width into print units at 96 per inch and keeps a
 				// 10-unit right margin. For example, 80 gives 96 * 80 / 25.4 ≈ 302.4, minus 10 =

@@ -175,6 +175,12 @@ namespace Garvirix.Forms.Reports
         {
             try
             {
+                // Mono's libgdiplus places printed text in points whatever the page unit, so there
+                // the lines are drawn in points too.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                }
                 float paperWidthInMillimeter = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
                 // Converts the paper width from millimetres to pixels at 96 per inch, then keeps
                 // 10 px as a right margin. For example, 80 mm gives 96 * 80 / 25.4 ≈ 302.4, so
