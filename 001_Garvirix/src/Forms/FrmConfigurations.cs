@@ -66,9 +66,9 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         cbxSales.Checked = OptionCache.GetBool(OptionType.ShitesiShikonFaturat);
         chbxStock.Checked = OptionCache.GetBool(OptionType.MosLejoGjendjeNegative);
         chbxIsShop.Checked = OptionCache.GetBool(OptionType.IsShop);
-        // The API URL is fixed here and locked, and FillOptions never reads the stored APIUrl
-        // option. Saving therefore always writes this constant.
-        txtAPIUrl.Text = "https://api.accounts.al";
+        // The API URL is locked: it shows the stored APIUrl option (the setting that points it at
+        // the fiscalization service in use) and falls back to the service's public address.
+        txtAPIUrl.Text = OptionCache.GetValue(OptionType.APIUrl) is { Length: > 0 } apiUrl ? apiUrl : "https://api.accounts.al";
         txtAPIUrl.Enabled = false;
         txtAPIKey.Text = OptionCache.GetValue(OptionType.APIKey);
         txtAPISecret.Text = OptionCache.GetValue(OptionType.APISecret);

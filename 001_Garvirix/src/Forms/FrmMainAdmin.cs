@@ -169,6 +169,7 @@ namespace Garvirix.Forms {
                 if(form is FrmExpenses) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -288,6 +289,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportProfit) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -310,6 +312,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportKartelMagazine) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -333,6 +336,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportProductsSales) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -354,6 +358,7 @@ namespace Garvirix.Forms {
                 if(form is FrmPasqyraFinanciare) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -394,6 +399,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportPayments) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -417,6 +423,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportPaymentsProducts) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 
@@ -440,6 +447,7 @@ namespace Garvirix.Forms {
                 if(form is FrmReportPaymentsSales) {
                     form.BringToFront();
                     create = false;
+                    Wait.Close();
                 }
             }
 

@@ -86,6 +86,10 @@ namespace Garvirix.Forms
                     cbxTable.Properties.Items.Add(new DevComboBoxItem(table.Name, table.TableId));
                 }
             }
+            else
+            {
+                txtBarcode.Left = cbxTable.Left;
+            }
             txtBarcode.Properties.NullValuePrompt = Lang.Emri_ose_barkodi_;
             _items.EurRate = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiEUR));
             _items.UsdRate = Convert.ToDecimal(OptionCache.GetValue(OptionType.KursiUSD));

@@ -29,7 +29,9 @@ namespace Garvirix.Common
             culture.DateTimeFormat.DateSeparator = "/";
 
             // Set on the thread as well so both the formatting and the resource lookups use this
-            // culture.
+            // culture, and as the default so the print timer's threads use it too.
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentUICulture = culture;
             CultureInfo.CurrentCulture = culture;
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
