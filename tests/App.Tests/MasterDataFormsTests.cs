@@ -287,15 +287,11 @@ namespace Garvirix.Tests
             products.Show();
             SelectRow(products, "Name", "Coca Cola");
 
-            string dbg = "notdriven";
             RunModal<FrmProductsAdd>(() => Call(products, "BtnCloneRc_ItemClick", null, null), frm =>
             {
-                dbg = "name=" + Field<TextEdit>(frm, "txtName").Text + " price=" + Field<TextEdit>(frm, "txtPrice").Text + " cat=" + Field<ComboBoxEdit>(frm, "cbxCategory").EditValue;
                 Field<TextEdit>(frm, "txtName").Text = "Coca Cola Zero";
                 Click(frm, "BtnSave_Click");
-                dbg += " after=" + frm._product.ProductId + " msgs=" + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Modal));
             });
-            Assert.Equal("", dbg + " / " + string.Join(";", ApiClientV2.ProductListGet().Select(p => p.Name)));
 
             Assert.Empty(_messages);
             var cola = ApiClientV2.ProductListGet().Single(p => p.Name == "Coca Cola");
