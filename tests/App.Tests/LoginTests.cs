@@ -47,6 +47,7 @@ namespace Garvirix.Tests
             Program.MessageBoxShow = _messageBoxShow;
             _server.Dispose();
             File.Delete(_settingsFile);
+            QuitMessages.UseUp();
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Garvirix.Tests
                 return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
             };
             SetOption(OptionType.ShitesiShikonFaturat, "1");
-            UseUpQuitMessages();
+            QuitMessages.UseUp();
         }
 
         public void Dispose()
@@ -452,25 +452,6 @@ namespace Garvirix.Tests
         /// Under Mono the quit message of Application.Exit (which a closed FrmLogin calls) ends the
         /// next modal loop at once; quits left by earlier tests are used up here by empty loops.
         /// </summary>
-        private static void UseUpQuitMessages()
-        {
-            var ran = false;
-            for (var i = 0; i < 10 && !ran; i++)
-            {
-                using (var form = new Form { ShowInTaskbar = false })
-                using (var timer = new Timer { Interval = 1 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        ran = true;
-                        form.Close();
-                    };
-                    timer.Start();
-                    form.ShowDialog();
-                }
-            }
-        }
-
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);

@@ -363,7 +363,13 @@ namespace Garvirix.Tests
         private static void PrintFromPreview(System.Action open, params string[] parts)
         {
             var before = CupsPdf.Files("Receipt");
-            RunModal(f => f is PrintPreviewDialog, open, dialog => ((PrintPreviewDialog)dialog).Document.Print());
+            RunModal(f => f is PrintPreviewDialog, open, dialog =>
+            {
+                // The preview may still hold the document's controller: print through the spooler.
+                var document = ((PrintPreviewDialog)dialog).Document;
+                document.PrintController = new System.Drawing.Printing.StandardPrintController();
+                document.Print();
+            });
             var text = CupsPdf.WaitForText("Receipt", before, parts) ?? "";
             Assert.True(parts.All(text.Contains), text);
         }
