@@ -1,3 +1,4 @@
+// Accounts.SDK example, written for this project: the caller's part of each SDK job, against the fiscalization stand-in.
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;

@@ -1,3 +1,4 @@
+// Stand-in for the fiscalization service (see Server.cs), written for this project: its command line.
 using System;
 using System.Globalization;
 using System.IO;
