@@ -43,6 +43,11 @@ namespace Accounts.SDK
         private static Invoice _invoiceToPrint;
 
         private static RSA _rsaPrivateKey;
+        /// <summary>
+        /// Mono's libgdiplus places printed text in points whatever the page unit, so there lines
+        /// and images are drawn in points too; elsewhere the printer default (1/100 in) stays.
+        /// </summary>
+        private static readonly GraphicsUnit s_pageUnit = Type.GetType("Mono.Runtime") != null ? GraphicsUnit.Point : GraphicsUnit.Display;
 
 
         /// <summary>
@@ -334,6 +339,7 @@ namespace Accounts.SDK
         {
             try
             {
+                e.Graphics.PageUnit = s_pageUnit;
                 // Converts the paper width from millimetres to pixels at 96 per inch. For example,
                 // 75 mm gives 96 × 75 / 25.4 ≈ 283.5. All right-aligned text is placed against
                 // this width.
@@ -610,6 +616,7 @@ namespace Accounts.SDK
         {
             try
             {
+                e.Graphics.PageUnit = s_pageUnit;
                 // Uses 15 pixels less than the receipt width, so 75 mm gives about 268.5. This
                 // keeps right-aligned quantities away from the paper edge.
                 float printableWidth = (float)((96 * s_printerWidthMm) / 25.4) - 15;
@@ -737,6 +744,7 @@ namespace Accounts.SDK
         {
             try
             {
+                e.Graphics.PageUnit = s_pageUnit;
                 // Fixed at 80 mm regardless of SetPrinterWidth: 96 × 80 / 25.4 − 15 ≈ 287.4. The
                 // wide-paper branches below are therefore always taken.
                 float widthMm = 80;

@@ -3,10 +3,9 @@
 # write each job as a PDF (cups-pdf). Sets up "Receipt" (default) and "Kitchen"; safe to rerun.
 # Prints the folder that holds the default queue's PDFs ($CUPS_PDF_OUT/<queue>, default /var/spool/cups-pdf).
 # Under Mono (libgdiplus 6.1) PrintDocument.Print() needs no X display and returns in well under a
-# second; the PDF appears a moment later. libgdiplus places text in points but lines and images in
-# the page unit (1/100 in), so lines and the QR code sit higher than on Windows and the QR covers the
-# start of the NSLF line; the text stays complete (pdftotext reads it; pango's "ff" ligature comes
-# out as \001).
+# second; the PDF appears a moment later. libgdiplus places text in points whatever the page unit,
+# so the program's and the SDK's print handlers draw in points under Mono (pdftotext reads the text;
+# pango's "ff" ligature comes out as \001).
 set -e
 OUT=${CUPS_PDF_OUT:-/var/spool/cups-pdf}
 if ! command -v cupsd >/dev/null || [ ! -x /usr/lib/cups/backend/cups-pdf ]; then
