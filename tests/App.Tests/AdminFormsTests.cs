@@ -14,6 +14,7 @@ using Garvirix.Domain;
 using Garvirix.Forms;
 using Garvirix.Localizations;
 using Xunit;
+using static Garvirix.Tests.Ui;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Garvirix.Tests
@@ -989,16 +990,6 @@ namespace Garvirix.Tests
                 f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
                 f.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             });
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static void Click(Form form, string handler)

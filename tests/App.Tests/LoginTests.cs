@@ -10,6 +10,7 @@ using Garvirix.Domain;
 using Garvirix.Forms;
 using Garvirix.Localizations;
 using Xunit;
+using static Garvirix.Tests.Ui;
 
 namespace Garvirix.Tests
 {
@@ -165,16 +166,6 @@ namespace Garvirix.Tests
         {
             var fixedButtons = new[] { Field<SimpleButton>(login, "BtnViewAll"), Field<SimpleButton>(login, "BtnDil") };
             return Field<PanelControl>(login, "panelUsers").Controls.OfType<SimpleButton>().Except(fixedButtons).ToList();
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static void Click(Form form, string handler)

@@ -14,6 +14,7 @@ using Garvirix.Domain;
 using Garvirix.Forms;
 using Garvirix.Localizations;
 using Xunit;
+using static Garvirix.Tests.Ui;
 
 namespace Garvirix.Tests
 {
@@ -435,55 +436,6 @@ namespace Garvirix.Tests
         {
             var view = Field<GridView>(frm, "gridView1");
             view.FocusedRowHandle = ColumnValues(frm, column).IndexOf(value);
-        }
-
-        /// <summary>
-        /// Runs <paramref name="open"/>, which shows a modal T, and drives that new dialog from a
-        /// timer of its message loop; a failure inside the dialog closes it and is thrown afterwards.
-        /// </summary>
-        private static void RunModal<T>(System.Action open, Action<T> drive) where T : Form
-        {
-            Exception failure = null;
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
-                if (form == null)
-                {
-                    return;
-                }
-                timer.Stop();
-                try
-                {
-                    drive(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                if (!form.IsDisposed && form.Visible)
-                {
-                    form.Close();
-                }
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            if (failure != null)
-            {
-                throw failure;
-            }
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static void Click(Form form, string handler)

@@ -15,6 +15,7 @@ using Garvirix.Domain;
 using Garvirix.Forms;
 using Garvirix.Localizations;
 using Xunit;
+using static Garvirix.Tests.Ui;
 
 namespace Garvirix.Tests
 {
@@ -405,61 +406,6 @@ namespace Garvirix.Tests
         {
             var view = Field<GridView>(frm, "gridView1");
             return Enumerable.Range(0, view.DataRowCount).Select(i => view.GetDataRow(i)[column]).ToList();
-        }
-
-        /// <summary>
-        /// Runs <paramref name="open"/>, which may show a modal T, and lets a timer of its message
-        /// loop hand the dialog to <paramref name="drive"/> and close it.
-        /// </summary>
-        private static void RunModal<T>(System.Action open, Action<T> drive) where T : Form
-        {
-            Exception failure = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                {
-                    return;
-                }
-                timer.Stop();
-                try
-                {
-                    drive(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                form.Close();
-            };
-            timer.Start();
-            try
-            {
-                open();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failure != null)
-            {
-                throw failure;
-            }
-        }
-
-        /// <summary>
-        /// Under Mono the quit message of Application.Exit (which a closed FrmLogin calls) ends the
-        /// next modal loop at once; quits left by earlier tests are used up here by empty loops.
-        /// </summary>
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static void Click(Form form, string handler)

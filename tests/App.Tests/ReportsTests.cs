@@ -17,6 +17,7 @@ using Garvirix.Forms;
 using Garvirix.Forms.Reports;
 using Garvirix.Localizations;
 using Xunit;
+using static Garvirix.Tests.Ui;
 
 namespace Garvirix.Tests
 {
@@ -410,16 +411,6 @@ namespace Garvirix.Tests
             {
                 throw failure;
             }
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         private static void Click(Form form, string handler)
