@@ -375,44 +375,6 @@ namespace Garvirix.Tests
             Assert.True(parts.All(text.Contains), text);
         }
 
-        /// <summary>
-        /// Runs the action, which shows a modal form, and drives that form from a timer of its
-        /// message loop; the form is then closed if still shown, and a failure inside is rethrown.
-        /// </summary>
-        private static void RunModal(Func<Form, bool> match, System.Action open, Action<Form> drive)
-        {
-            Exception failure = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null)
-                {
-                    return;
-                }
-                timer.Stop();
-                try
-                {
-                    drive(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                if (!form.IsDisposed && form.Visible)
-                {
-                    form.Close();
-                }
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            if (failure != null)
-            {
-                throw failure;
-            }
-        }
-
         private static void Click(Form form, string handler)
         {
             Call(form, handler, null, null);

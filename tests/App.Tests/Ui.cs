@@ -28,12 +28,20 @@ namespace Garvirix.Tests
         /// </summary>
         public static void RunModal<T>(System.Action open, Action<T> drive) where T : Form
         {
+            RunModal(f => f is T, open, f => drive((T)f));
+        }
+
+        /// <summary>
+        /// The same for the first new modal dialog that <paramref name="match"/> accepts.
+        /// </summary>
+        public static void RunModal(Func<Form, bool> match, System.Action open, Action<Form> drive)
+        {
             Exception failure = null;
             var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f) && match(f));
                 if (form == null)
                 {
                     return;
