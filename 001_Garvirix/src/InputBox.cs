@@ -48,9 +48,8 @@ namespace Garvirix
             prompt.AcceptButton = confirmation;
             prompt.CancelButton = cancel;
 
-            // Modal; the result is ignored, so Cancel or closing still returns whatever was typed.
-            prompt.ShowDialog();
-            return textBox.Text;
+            // Modal; only OK returns what was typed, while Cancel, Esc or closing return nothing.
+            return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : string.Empty;
         }
     }
 

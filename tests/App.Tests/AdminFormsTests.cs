@@ -209,7 +209,7 @@ namespace Garvirix.Tests
                 Assert.Equal(new TimeSpan(6, 30, 0), Field<TimeEdit>(frm, "txtStartHour").Time.TimeOfDay);
                 Assert.Equal(flag == "1", Field<TextEdit>(frm, "txtSlogani").Enabled);
                 Field<TextEdit>(frm, "txtSubjekti").Text = "Bar Qendra 2";
-                Click(frm, "BtnSave_Click");
+                Field<SimpleButton>(frm, "btnSave").PerformClick();
                 Assert.False(frm.Visible);
             });
 
@@ -233,17 +233,23 @@ namespace Garvirix.Tests
         [InlineData("chbxFiscal", "txtAPISecret", "", "FiskalizimConfig")]
         public void Configurations_NotSaved_WhenATickedFieldIsEmptyOrWrong(string check, string text, string value, string warning)
         {
-            var frm = Show(new FrmConfigurations());
-            Field<TextEdit>(frm, "txtAPIKey").Text = "key-1";
-            Field<TextEdit>(frm, "txtAPISecret").Text = "secret-1";
-            Field<CheckEdit>(frm, check).Checked = true;
-            Field<TextEdit>(frm, text).Text = value;
-            Field<TextEdit>(frm, "txtSubjekti").Text = "Nuk ruhet";
+            Modal<FrmConfigurations>(() => Call(_admin, "BtnOptions_ItemClick", null, null), frm =>
+            {
+                Field<TextEdit>(frm, "txtAPIKey").Text = "key-1";
+                Field<TextEdit>(frm, "txtAPISecret").Text = "secret-1";
+                Field<CheckEdit>(frm, check).Checked = true;
+                Field<TextEdit>(frm, text).Text = value;
+                Field<TextEdit>(frm, "txtSubjekti").Text = "Nuk ruhet";
 
-            Click(frm, "BtnSave_Click");
+                var closed = false;
+                frm.FormClosed += (s, e) => closed = true;
+
+                Field<SimpleButton>(frm, "btnSave").PerformClick();
+
+                Assert.False(closed);
+            });
 
             Assert.Equal(new[] { Lang.ResourceManager.GetString(warning) }, _messages);
-            Assert.False(frm.IsDisposed);
             Assert.Equal("Garvirix Demo", ApiClientV2.OptionListGet().Single(o => o.Type == OptionType.Subjekti).Value);
         }
 
@@ -353,9 +359,10 @@ namespace Garvirix.Tests
         }
 
         [Theory]
-        [InlineData("12", 12)]
-        [InlineData("dymbedhjete", 24)]
-        public void Products_SetStock_TakesANumberFromTheInputBox(string typed, int stock)
+        [InlineData("12", DialogResult.OK, 12)]
+        [InlineData("dymbedhjete", DialogResult.OK, 24)]
+        [InlineData("12", DialogResult.Cancel, 24)]
+        public void Products_SetStock_TakesANumberFromTheInputBox(string typed, DialogResult button, int stock)
         {
             var frm = Show(new FrmProducts());
             var view = Field<GridView>(frm, "gridView1");
@@ -365,7 +372,7 @@ namespace Garvirix.Tests
             {
                 Assert.Contains(Lang.VendosGjendjen + "Coca Cola", box.Controls.OfType<Label>().Single().Text);
                 box.Controls.OfType<TextBox>().Single().Text = typed;
-                box.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                box.Controls.OfType<Button>().Single(b => b.DialogResult == button).PerformClick();
             });
 
             Assert.Equal((decimal)stock, view.GetDataRow(view.FocusedRowHandle)["Stock"]);

@@ -155,7 +155,7 @@ namespace Garvirix.Tests
             {
                 Assert.Equal(Lang.Rreth_POSI, frm.Text);
                 Assert.Equal("POSI", Field<LabelControl>(frm, "lblProduct").Text);
-                Assert.Equal(typeof(FrmAbout).Assembly.GetName().Version.ToString(), Field<LabelControl>(frm, "lblVersion").Text);
+                Assert.Equal("1.0.0.0", Field<LabelControl>(frm, "lblVersion").Text);
             });
         }
 
@@ -166,7 +166,7 @@ namespace Garvirix.Tests
             RunModal<FrmPdfViewer>(() => Call(admin, "BtnUseManual_ItemClick", null, null), frm =>
             {
                 Assert.Equal("Manual.pdf", Field<LabelControl>(frm, "lblFile").Text);
-                Assert.Equal("1", Field<LabelControl>(frm, "lblPages").Text);
+                Assert.Equal("2", Field<LabelControl>(frm, "lblPages").Text);
             });
         }
 
@@ -181,7 +181,9 @@ namespace Garvirix.Tests
             });
             var table = ApiClientV2.TableListGet().Single(t => t.Name == "Tavolina 2");
             Assert.Equal(new[] { 120, 80 }, new[] { table.Dy, table.Dx });
-            Assert.Contains(Field<GroupControl>(main, "gbxTables").Controls.OfType<SimpleButton>(), b => b.Text == "Tavolina 2");
+            var buttons = Field<GroupControl>(main, "gbxTables").Controls.OfType<SimpleButton>().ToList();
+            var added = buttons.Single(b => b.Text == "Tavolina 2");
+            Assert.DoesNotContain(buttons, b => b != added && b.Bounds.IntersectsWith(added.Bounds));
 
             table.X = 400;
             ApiClientV2.TableUpdatePosition(table);

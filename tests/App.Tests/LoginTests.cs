@@ -122,6 +122,7 @@ namespace Garvirix.Tests
 
             Assert.Equal(new[] { Lang.ResourceManager.GetString(answer) }, _messages);
             Assert.Null(MyUser.Current);
+            Assert.Empty(Field<TextEdit>(login, "txtPassword").Text);
         }
 
         [Theory]

@@ -102,7 +102,7 @@ namespace Garvirix.Tests
             Call(frm, "BtnDelete_ItemClick", null, null);
 
             Assert.DoesNotContain(ApiClientV2.TvshListGet(), t => t.TvshId == tvshId);
-            Assert.Equal(new[] { Lang.WantToDelete + " TVSH 6%?", Lang.SuccessDelete }, _messages);
+            Assert.Equal(new[] { "A doni të fshini TVSH 6%?", Lang.SuccessDelete }, _messages);
         }
 
         [Fact]
@@ -124,6 +124,8 @@ namespace Garvirix.Tests
 
             PrinterCache.Reset();
             Assert.Null(PrinterCache.Get(printerId));
+            Assert.Equal(new[] { "A doni të fshini printerin Kuzhina?", Lang.SuccessDelete }, _messages);
+            Assert.All(new[] { "txtName", "txtWidth", "cbxReference" }, f => Assert.Empty(Field<Control>(frm, f).Text));
         }
 
         [Fact]
@@ -146,6 +148,7 @@ namespace Garvirix.Tests
             Call(frm, "BtnDelete_ItemClick", null, null);
 
             Assert.Empty(ApiClientV2.ClientSearch("Gashi"));
+            Assert.Equal("A doni të fshini klientin Arben Gashi?", _messages[0]);
         }
 
         [Fact]

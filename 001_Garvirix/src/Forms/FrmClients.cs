@@ -239,7 +239,7 @@ public partial class FrmClients : RibbonForm
                 return;
             }
 
-            if (Program.ShowQuestionDialog(Lang.ClientQuestion + " " + client.Name + "?") != DialogResult.Yes)
+            if (Program.ShowQuestionDialog(Lang.ClientQuestion + client.Name + "?") != DialogResult.Yes)
             {
                 return;
             }

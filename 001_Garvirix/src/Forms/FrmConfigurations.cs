@@ -165,9 +165,8 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         if ((chbxMeslogan.Checked) && string.IsNullOrEmpty(txtSlogani.Text))
         {
             Program.ShowWarning(Lang.FillSlogan);
-            // The Save button carries DialogResult.Cancel, which the form takes on before this
-            // handler runs; resetting it to None is what keeps the dialog open so the user can
-            // correct the field. Each failing branch needs it.
+            // The Save button carries no DialogResult and the form's stays None, so the dialog
+            // stays open with the entries and the user can correct the field.
             DialogResult = DialogResult.None;
             txtSlogani.Focus();
             return false;

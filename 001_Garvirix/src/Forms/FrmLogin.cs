@@ -378,6 +378,8 @@ public partial class FrmLogin : Form
                 if (company.ExpiresOn < DateTime.Now)
                 {
                     Program.ShowWarning(Lang.MbarimiAbonimitInfo);
+                    txtPassword.Text = string.Empty;
+                    ActiveControl = txtPassword;
                     return;
                 }
 

@@ -227,7 +227,7 @@ public partial class FrmPrinters : RibbonForm
                 return;
             }
 
-            if (Program.ShowQuestionDialog(Lang.PrinterQuestion + " " + printer.Name + "?") != DialogResult.Yes)
+            if (Program.ShowQuestionDialog(Lang.PrinterQuestion + printer.Name + "?") != DialogResult.Yes)
             {
                 return;
             }
@@ -236,6 +236,8 @@ public partial class FrmPrinters : RibbonForm
             {
                 _printerId = 0;
                 txtName.Text = "";
+                txtWidth.Text = "";
+                cbxReference.SelectedItem = null;
                 PrinterCache.Reset();
                 FillPrinters();
                 Program.ShowInformation(Lang.SuccessDelete);

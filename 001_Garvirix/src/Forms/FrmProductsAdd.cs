@@ -172,7 +172,7 @@ public partial class FrmProductsAdd : XtraForm
         }
 
         ProductIngredient ingredient = _ingredients.Find(x => x.RawMaterialId == (int)row["RawMaterialId"]);
-        if (Program.ShowQuestionDialog(Lang.IngredientQuestion + " " + row["Ingredient"] + "?") != DialogResult.Yes)
+        if (Program.ShowQuestionDialog(Lang.IngredientQuestion + row["Ingredient"] + "?") != DialogResult.Yes)
         {
             return;
         }

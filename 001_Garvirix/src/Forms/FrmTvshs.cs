@@ -201,7 +201,7 @@ public partial class FrmTvshs : RibbonForm
                 return;
             }
 
-            if (Program.ShowQuestionDialog(Lang.WantToDelete + " " + tvsh.Name + "?") != DialogResult.Yes)
+            if (Program.ShowQuestionDialog(Lang.WantToDelete + tvsh.Name + "?") != DialogResult.Yes)
             {
                 return;
             }
