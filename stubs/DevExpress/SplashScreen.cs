@@ -1,16 +1,15 @@
 // Stand-in for DevExpress (XtraSplashScreen) written for this project over System.Windows.Forms.
 using System;
 using System.ComponentModel;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraSplashScreen
 {
-    // Shows a wait form on its own UI thread, so it keeps painting while the caller's thread works.
+    // Shows a wait form on the caller's thread; it paints once when shown, since the caller's work
+    // holds the message loop until CloseForm.
     public class SplashScreenManager : Component
     {
         private static Form _form;
-        private static readonly object _lock = new object();
 
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut)
         {
@@ -21,44 +20,21 @@ namespace DevExpress.XtraSplashScreen
         public static void ShowForm(Type formType)
         {
             CloseForm();
-            var ready = new ManualResetEventSlim();
-            var thread = new Thread(() =>
-            {
-                var form = (Form)Activator.CreateInstance(formType);
-                form.StartPosition = FormStartPosition.CenterScreen;
-                form.TopMost = true;
-                form.ShowInTaskbar = false;
-                form.Shown += (s, e) => ready.Set();
-                lock (_lock)
-                {
-                    _form = form;
-                }
-                Application.Run(form);
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            ready.Wait(5000);
+            _form = (Form)Activator.CreateInstance(formType);
+            _form.StartPosition = FormStartPosition.CenterScreen;
+            _form.TopMost = true;
+            _form.ShowInTaskbar = false;
+            _form.Show();
+            _form.Refresh();
         }
 
         public static void CloseForm()
         {
-            Form form;
-            lock (_lock)
+            if (_form != null)
             {
-                form = _form;
+                _form.Close();
+                _form.Dispose();
                 _form = null;
-            }
-            if (form != null && !form.IsDisposed)
-            {
-                try
-                {
-                    form.Invoke((Action)form.Close);
-                }
-                catch (InvalidOperationException)
-                {
-                    // The handle was not made yet or is already gone.
-                }
             }
         }
     }

@@ -13,6 +13,11 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        public XtraForm()
+        {
+            LookAndFeel.UserLookAndFeel.Default.Apply(this);
+        }
+
         public ImageOptions IconOptions { get; } = new ImageOptions();
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,7 +75,10 @@ namespace Garvirix.Tests
 
             Call(_admin, button, null, null);
 
+            var later = Show(new FrmUnits());
             Assert.Equal(skin, UserLookAndFeel.Default.SkinName);
+            Assert.Equal(skin == "Basic", _admin.BackColor == SystemColors.Control && _admin.ForeColor == SystemColors.ControlText);
+            Assert.Equal((_admin.BackColor, _admin.ForeColor), (later.BackColor, later.ForeColor));
         }
 
         [Fact]
@@ -390,10 +394,12 @@ namespace Garvirix.Tests
                 book.Save();
             }
             string report = null;
+            WaitForm wait = null;
 
             Dialogs(() => Call(frm, "BtnImportExel_ItemClick", null, null), FileDialog(file),
-                (f => f is FrmMessageBox, f => report = Field<TextBox>(f, "txtMessage").Text));
+                (f => f is FrmMessageBox, f => (report, wait) = (Field<TextBox>(f, "txtMessage").Text, Application.OpenForms.OfType<WaitForm>().Single())));
 
+            Assert.False(wait.InvokeRequired);
             var fanta = ApiClientV2.ProductListGet().Single(p => p.Name == "Fanta");
             Assert.Equal("Freskuese", fanta.Category);
             Assert.Equal("Shishe", UnitCache.GetName(fanta.UnitId));
