@@ -15,6 +15,12 @@ namespace Accounts.SDK
         public string OrderPrinterName { get; set; }
         public bool OrderPrint { get; set; }
         /// <summary>
+        /// The business's PKCS#12 certificate file and its password; its private key signs the
+        /// offline NSLF.
+        /// </summary>
+        public string CertificatePath { get; set; }
+        public string CertificatePassword { get; set; }
+        /// <summary>
         /// Custom .NET format producing ISO 8601 with a colon-separated offset, e.g.
         /// "2024-01-05T14:30:00+01:00"; the escaped colons stay literal whatever the culture's time
         /// separator.

@@ -89,6 +89,16 @@ namespace Accounts.SDK
 
 
             _client = new ApiClient(_config.ApiUrl, _config.ApiKey, _config.ApiSecret);
+
+            // A missing or unreadable certificate is only logged, like a signing failure.
+            try
+            {
+                _rsaPrivateKey = new X509Certificate2(_config.CertificatePath, _config.CertificatePassword).GetRSAPrivateKey();
+            }
+            catch (Exception ex)
+            {
+                Garvirix.Log.Error(ex);
+            }
         }
 
         /// <summary>

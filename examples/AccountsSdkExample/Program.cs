@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Accounts.SDK;
@@ -32,6 +33,8 @@ namespace AccountsSdkExample
                 InvoiceCheckUrl = "https://verifiko.example/invoice-check",
                 OrderPrint = true,
                 OrderPrinterName = "Kitchen",
+                CertificatePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-certificate.p12"),
+                CertificatePassword = "test",
             };
             Server server = Server.Start(port, config, DateTime.Today.AddYears(1));
             Console.WriteLine("Stand-in on " + config.ApiUrl);

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using Accounts.SDK;
@@ -218,6 +220,42 @@ namespace Garvirix.Tests
             finally
             {
                 Instance.OnErrorOccured -= handler;
+            }
+        }
+
+        [Fact]
+        public void Process_ServiceDown_NslfIsMd5OfTheCertificateSignature()
+        {
+            AccountsConfig config = _server.NewConfig();
+            Instance.Initialize(config);
+            Invoice[] invoices = { NewInvoice(NextBill()), NewInvoice(NextBill()) };
+            TextWriter stdout = Console.Out;
+            var output = new StringWriter();
+            _server.Server.Stop();
+            Console.SetOut(output);
+            try
+            {
+                foreach (Invoice invoice in invoices)
+                {
+                    Instance.Process(invoice.BillNo, invoice, false, "Ana");
+                }
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+                _server.Server.Open();
+            }
+            string[] signatures = output.ToString().Split('\n').Where(l => l.StartsWith("Signature: ")).Select(l => l.Substring(11).Trim()).ToArray();
+            RSA publicKey = new X509Certificate2(config.CertificatePath, config.CertificatePassword).GetRSAPublicKey();
+
+            Assert.NotEqual(invoices[0].NSLF, invoices[1].NSLF);
+            for (int i = 0; i < invoices.Length; i++)
+            {
+                Invoice invoice = invoices[i];
+                byte[] data = Encoding.ASCII.GetBytes($"L00000000A|{invoice.CreatedOn}|{invoice.BillNo}|bu000aa000|ab123cd456|sw000aa000|540.00");
+                byte[] signature = Enumerable.Range(0, signatures[i].Length / 2).Select(b => Convert.ToByte(signatures[i].Substring(b * 2, 2), 16)).ToArray();
+                Assert.True(publicKey.VerifyData(data, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+                Assert.Equal(BitConverter.ToString(MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(signatures[i]))).Replace("-", ""), invoice.NSLF);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Accounts.SDK;
@@ -50,6 +51,8 @@ namespace Garvirix.Tests
                 BusinessUnitCode = "bu000aa000",
                 SoftCode = "sw000aa000",
                 InvoiceCheckUrl = "https://verifiko.example/invoice-check",
+                CertificatePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-certificate.p12"),
+                CertificatePassword = "test",
             };
         }
 
