@@ -1224,6 +1224,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void ExportToXlsx(string path)
         {
             var cols = ShownColumns();
+            if (GroupColumn != null)
+            {
+                cols.Insert(0, GroupColumn);
+            }
             using (var wb = new XLWorkbook())
             {
                 var ws = wb.Worksheets.Add("Sheet1");
@@ -1255,6 +1259,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 doc.BeginPrint += (s, e) => next = 0;
                 doc.PrintPage += (s, e) => next = PrintPage(e, next);
+                // Mono's preview only logs a click on its Print button (tag 0), and leaves its own controller on the
+                // document: print through the spooler to the default printer.
+                foreach (var bar in dlg.Controls.OfType<ToolBar>())
+                {
+                    bar.ButtonClick += (s, e) =>
+                    {
+                        if (Equals(e.Button.Tag, 0))
+                        {
+                            doc.PrintController = new StandardPrintController();
+                            doc.Print();
+                        }
+                    };
+                }
                 dlg.ShowDialog(_grid?.FindForm());
             }
         }

@@ -123,7 +123,7 @@ namespace Garvirix.Tests
                 new object[] { Lang.GjendjaFillestare, "Coca Cola", 24m, 0m, 150m, 3600m },
             }, rows);
             var file = SaveAs(() => Click(frm, "BtnExport_ItemClick"), "kartela.xlsx");
-            Assert.Equal(Lang.Furnizimet, XlsxRow(file, 4, 1)[0]);
+            Assert.Equal(new object[] { "Coca Cola", Lang.Furnizimet }, XlsxRow(file, 4, 2));
             PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Coca Cola", Lang.Furnizimet, "4,800.00", "900.00");
         }
 
@@ -238,6 +238,7 @@ namespace Garvirix.Tests
             using (var wb = new XLWorkbook(file))
             {
                 Assert.Equal(4, wb.Worksheet(1).RowsUsed().Count());
+                Assert.Equal(new[] { "Përdoruesi", "admin", "admin", "shites" }, wb.Worksheet(1).Column(1).CellsUsed().Select(c => c.GetString()));
             }
             PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "shites", "Uje", "240.00");
 
@@ -358,18 +359,16 @@ namespace Garvirix.Tests
         }
 
         /// <summary>
-        /// Prints the document of the preview the action opens on the default printer (the
-        /// stand-in's "Receipt" queue) and checks that a new PDF holds every part.
+        /// Presses the Print button of the preview the action opens, which prints on the default
+        /// printer (the stand-in's "Receipt" queue), and checks that a new PDF holds every part.
         /// </summary>
         private static void PrintFromPreview(System.Action open, params string[] parts)
         {
             var before = CupsPdf.Files("Receipt");
             RunModal(f => f is PrintPreviewDialog, open, dialog =>
             {
-                // The preview may still hold the document's controller: print through the spooler.
-                var document = ((PrintPreviewDialog)dialog).Document;
-                document.PrintController = new System.Drawing.Printing.StandardPrintController();
-                document.Print();
+                var bar = dialog.Controls.OfType<ToolBar>().Single();
+                Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
             });
             var text = CupsPdf.WaitForText("Receipt", before, parts) ?? "";
             Assert.True(parts.All(text.Contains), text);
