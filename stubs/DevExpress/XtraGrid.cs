@@ -1259,8 +1259,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 doc.BeginPrint += (s, e) => next = 0;
                 doc.PrintPage += (s, e) => next = PrintPage(e, next);
-                // Mono's preview only logs a click on its Print button (tag 0), and leaves its own controller on the
-                // document: print through the spooler to the default printer.
+                // Mono's preview only logs a click on its Print button (tag 0), and leaves its own
+                // controller on the document: print through the spooler to the default printer.
                 foreach (var bar in dlg.Controls.OfType<ToolBar>())
                 {
                     bar.ButtonClick += (s, e) =>
