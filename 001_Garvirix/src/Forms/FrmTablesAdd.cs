@@ -86,14 +86,6 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
             _table.Dy = (int)spWidth.Value;
             _table.Dx = (int)spHeight.Value;
 
-            if (!_edit)
-            {
-                // A new table goes beside the rightmost table of the map, where none covers it.
-                Table last = TableCache.GetAll().OrderBy(t => t.X + t.Dy).LastOrDefault();
-                _table.X = last == null ? 10 : last.X + last.Dy + 10;
-                _table.Y = last == null ? 10 : last.Y;
-            }
-
             if (_edit)
             {
                 // A size larger than the area is cut to it, and the position is moved back so the
@@ -108,10 +100,17 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
                     return;
                 }
             }
-            else if (ApiClientV2.TableInsert(_table) == null)
+            else
             {
-                Program.ShowError(Lang.FailedToAdd);
-                return;
+                // A new table goes beside the rightmost table of the map, where none covers it.
+                Table last = TableCache.GetAll().OrderBy(t => t.X + t.Dy).LastOrDefault();
+                _table.X = last == null ? 10 : last.X + last.Dy + 10;
+                _table.Y = last == null ? 10 : last.Y;
+                if (ApiClientV2.TableInsert(_table) == null)
+                {
+                    Program.ShowError(Lang.FailedToAdd);
+                    return;
+                }
             }
 
             Close();
