@@ -165,23 +165,18 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         if ((chbxMeslogan.Checked) && string.IsNullOrEmpty(txtSlogani.Text))
         {
             Program.ShowWarning(Lang.FillSlogan);
-            // The Save button carries no DialogResult and the form's stays None, so the dialog
-            // stays open with the entries and the user can correct the field.
-            DialogResult = DialogResult.None;
             txtSlogani.Focus();
             return false;
         }
         if ((chbxMeflm.Checked) && string.IsNullOrEmpty(txtFalenderimi.Text))
         {
             Program.ShowWarning(Lang.FillThanks);
-            DialogResult = DialogResult.None;
             txtFalenderimi.Focus();
             return false;
         }
         if ((chbxMepren.Checked) && string.IsNullOrEmpty(txtPrenotimi.Text))
         {
             Program.ShowWarning(Lang.FillBooking);
-            DialogResult = DialogResult.None;
             txtPrenotimi.Focus();
             return false;
         }
@@ -190,7 +185,6 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
             if (string.IsNullOrEmpty(txtEmail.Text) || !txtEmail.Text.Contains('@') || !txtEmail.Text.Contains('.'))
             {
                 Program.ShowWarning(Lang.FillEmail);
-                DialogResult = DialogResult.None;
                 txtEmail.Focus();
                 return false;
             }
@@ -202,7 +196,6 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
             if (string.IsNullOrEmpty(txtAPIKey.Text) || string.IsNullOrEmpty(txtAPISecret.Text))
             {
                 Program.ShowWarning(Lang.FiskalizimConfig);
-                DialogResult = DialogResult.None;
                 txtAPIKey.Focus();
                 return false;
             }
