@@ -174,6 +174,11 @@ namespace Garvirix.Tests
         public void TablesAdd_AddsATable_AndAnEditKeepsItInsideTheMap()
         {
             var main = Cashier();
+            // Tavolina 1 dragged on the map without Rifresko, so the cache still has its old place.
+            var first = Field<GroupControl>(main, "gbxTables").Controls.OfType<SimpleButton>().Single(b => b.Text == "Tavolina 1");
+            Field<DevExpress.XtraBars.BarCheckItem>(main, "chbxPositionUpdate").Checked = true;
+            first.Location = new System.Drawing.Point(200, 20);
+            Call(main, "Button_MouseUp", first, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             RunModal<FrmTablesAdd>(() => Call(main, "BtnAddTable_ItemClick", null, null), frm =>
             {
                 Field<TextEdit>(frm, "txtName").Text = "Tavolina 2";

@@ -102,7 +102,9 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                // A new table goes beside the rightmost table of the map, where none covers it.
+                // A new table goes beside the rightmost table of the map, where none covers it; the
+                // tables are read afresh, since a drag saves a position without refreshing the cache.
+                TableCache.Reset();
                 Table last = TableCache.GetAll().OrderBy(t => t.X + t.Dy).LastOrDefault();
                 _table.X = last == null ? 10 : last.X + last.Dy + 10;
                 _table.Y = last == null ? 10 : last.Y;
