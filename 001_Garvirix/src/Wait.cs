@@ -15,8 +15,9 @@ namespace Garvirix
                 _form = new WaitForm();
                 _form.Show();
             }
-            // The caller blocks the message loop next, so the box is painted now.
-            _form.Refresh();
+            // The caller blocks the message loop next, so the pending window events are processed
+            // now, which maps the box and paints it.
+            Application.DoEvents();
         }
 
         public static void Close()

@@ -96,7 +96,6 @@ namespace DevExpress.XtraBars.Docking
         {
             base.OnPaint(e);
             var title = new Rectangle(0, 0, Width, TitleHeight - 2);
-            e.Graphics.FillRectangle(SystemBrushes.Control, title);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
             using (var bold = new Font(Font, FontStyle.Bold))
             {

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraSplashScreen
 {
-    // Shows a wait form on the caller's thread; it paints once when shown, since the caller's work
-    // holds the message loop until CloseForm.
+    // Shows a wait form on the caller's thread; the pending window events are processed once, so it is
+    // mapped and painted before the caller's work holds the message loop until CloseForm.
     public class SplashScreenManager : Component
     {
         private static Form _form;
@@ -25,7 +25,7 @@ namespace DevExpress.XtraSplashScreen
             _form.TopMost = true;
             _form.ShowInTaskbar = false;
             _form.Show();
-            _form.Refresh();
+            Application.DoEvents();
         }
 
         public static void CloseForm()

@@ -70,7 +70,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnPaint(e);
             var band = new Rectangle(0, 0, ClientSize.Width, 20);
-            e.Graphics.FillRectangle(SystemBrushes.Control, band);
             TextRenderer.DrawText(e.Graphics, Text, Font, band, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
         }
 

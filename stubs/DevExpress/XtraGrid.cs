@@ -534,7 +534,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             CancelEdit();
             var old = _focused;
+            if (_table != null)
+            {
+                _table.RowChanged -= TableRowChanged;
+            }
             _table = dataSource as DataTable ?? (dataSource as DataView)?.Table;
+            if (_table != null)
+            {
+                _table.RowChanged += TableRowChanged;
+            }
             Build(null);
             _focused = _disp.Count > 0 ? _disp[0] : Invalid;
             _selected = true;
@@ -544,6 +552,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             }
+        }
+
+        // The rows show their table's current values, so a changed row is drawn again.
+        private void TableRowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            Invalidate();
         }
 
         // Sorts the rows (group column first, then the user's sort column) and lays out the group rows.
