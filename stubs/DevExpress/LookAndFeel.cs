@@ -86,7 +86,7 @@ namespace DevExpress.LookAndFeel
                     strip.ForeColor = newFore;
                 }
             }
-            c.Invalidate();
+            strip?.Invalidate();
             foreach (Control child in c.Controls)
             {
                 Apply(child, old);
