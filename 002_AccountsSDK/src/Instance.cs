@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -116,13 +117,14 @@ namespace Accounts.SDK
         /// Builds the pipe-separated string
         /// NIPT|CreatedOn|BillNo|BusinessUnitCode|TCRCode|SoftCode|total and signs it. The field
         /// order and formatting feed straight into the signature, so any change produces a
-        /// different NSLF. The total always has two decimals, so 1234.5 becomes "1234.50". The
-        /// format call uses the current culture's decimal separator.
+        /// different NSLF. CreatedOn is written as the QR link writes it, in local time with the
+        /// configured DateFormat, and the total always has two decimals, so 1234.5 becomes
+        /// "1234.50"; both use the invariant culture, so the text is the same on every machine.
         /// </summary>
         private static string GenerateIICSignature(Invoice invoice)
         {
-            string signature = $"{_config.NIPT}|{invoice.CreatedOn}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
-                $"{invoice.TCRCode}|{_config.SoftCode}|{string.Format("{0:0.00}", invoice.TotalAmount)}";
+            string signature = $"{_config.NIPT}|{invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture)}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
+                $"{invoice.TCRCode}|{_config.SoftCode}|{string.Format(CultureInfo.InvariantCulture, "{0:0.00}", invoice.TotalAmount)}";
 
 
             try
@@ -140,8 +142,9 @@ namespace Accounts.SDK
             }
             catch (Exception ex)
             {
-                // A signing failure is only logged. The method then returns an empty string, and
-                // the caller still hashes it and continues printing.
+                // A signing failure is raised and logged. The method then returns an empty
+                // string, and the caller neither prints nor queues the invoice.
+                OnErrorOccured?.Invoke(ex.Message);
                 Garvirix.Log.Error(ex);
             }
 
@@ -151,18 +154,18 @@ namespace Accounts.SDK
         /// <summary>
         /// Returns only the query part, starting with "?". Callers prepend InvoiceCheckUrl. The
         /// creation time is converted to local time and formatted with the configured DateFormat,
-        /// and the price always has two decimals.
+        /// and the price always has two decimals, both in the invariant culture.
         /// </summary>
         private static string GenerateQrCodeUrl(Invoice tcrRequest)
         {
             string qrCodeUrlParams = "?iic=" + tcrRequest.NSLF +
                                   "&tin=" + _config.NIPT +
-                                  "&crtd=" + tcrRequest.CreatedOn.ToLocalTime().ToString(_config.DateFormat) +
+                                  "&crtd=" + tcrRequest.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture) +
                                   string.Format("&ord={0}", tcrRequest.BillNo) +
                                   "&bu=" + _config.BusinessUnitCode +
                                   "&cr=" + tcrRequest.TCRCode +
                                   "&sw=" + _config.SoftCode +
-                                  string.Format("&prc={0:0.00}", tcrRequest.TotalAmount);
+                                  string.Format(CultureInfo.InvariantCulture, "&prc={0:0.00}", tcrRequest.TotalAmount);
 
 
             return qrCodeUrlParams;
@@ -174,7 +177,8 @@ namespace Accounts.SDK
         /// Tries fiscalization online first. On failure it builds NSLF and the QR link locally and
         /// queues the invoice for a later ProcessOffline. It then prints the receipt and, if
         /// configured, the order slip. It returns the printed invoice: the server's copy on
-        /// success, or the input invoice when offline.
+        /// success, or the input invoice when offline. When the offline invoice cannot be signed
+        /// it returns null, and nothing is printed or queued.
         /// </summary>
         public static Invoice Process(long localInvoiceId, Invoice invoice, bool printInvoice, string username)
         {
@@ -186,7 +190,12 @@ namespace Accounts.SDK
             {
                 // Offline path. Only NSLF and QrCodeUrl are filled in here, so NIVF prints with
                 // whatever value the invoice already carries.
-                string signature = GenerateIIC(GenerateIICSignature(invoice));
+                string signedData = GenerateIICSignature(invoice);
+                if (signedData.Length == 0)
+                {
+                    return null;
+                }
+                string signature = GenerateIIC(signedData);
                 invoice.NSLF = signature;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
@@ -567,17 +576,17 @@ namespace Accounts.SDK
 
 
 
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                QRCodeData qrCodeData =
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeData qrCodeData =
                     qrGenerator.CreateQrCode(_invoiceToPrint.QrCodeUrl, QRCodeGenerator.ECCLevel.L);
-                QRCode qrCode = new QRCode(qrCodeData);
+                using QRCode qrCode = new QRCode(qrCodeData);
                 // Renders 20 pixels per QR module and then scales the image to a fixed 150×150.
                 // The layout below assumes exactly 150 of height.
-                Bitmap qrCodeImage = qrCode.GetGraphic(20);
+                using Bitmap qrCodeLarge = qrCode.GetGraphic(20);
 
                 // Low error correction keeps the modules large enough to scan after scaling down
                 // to 150.
-                qrCodeImage = new Bitmap(qrCodeImage, new Size(150, 150));
+                using Bitmap qrCodeImage = new Bitmap(qrCodeLarge, new Size(150, 150));
 
                 y += 15;
                 e.Graphics.DrawImage(qrCodeImage, new PointF((printableWidth - qrCodeImage.Width) / 2f, y));
@@ -725,7 +734,12 @@ namespace Accounts.SDK
             Invoice iss = Fiscalize(invoice);
             if (iss == null)
             {
-                string signature = GenerateIIC(GenerateIICSignature(invoice));
+                string signedData = GenerateIICSignature(invoice);
+                if (signedData.Length == 0)
+                {
+                    return null;
+                }
+                string signature = GenerateIIC(signedData);
                 invoice.NSLF = signature;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
@@ -991,13 +1005,13 @@ namespace Accounts.SDK
                 }
 
 
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                QRCodeData qrCodeData =
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeData qrCodeData =
                     qrGenerator.CreateQrCode(_invoiceToPrint.QrCodeUrl, QRCodeGenerator.ECCLevel.L);
-                QRCode qrCode = new QRCode(qrCodeData);
-                Bitmap qrCodeImage = qrCode.GetGraphic(20);
+                using QRCode qrCode = new QRCode(qrCodeData);
+                using Bitmap qrCodeLarge = qrCode.GetGraphic(20);
 
-                qrCodeImage = new Bitmap(qrCodeImage, new Size(150, 150));
+                using Bitmap qrCodeImage = new Bitmap(qrCodeLarge, new Size(150, 150));
 
                 y += 15;
                 // The QR image is centred on the exchange slip's narrowed width. It is scaled to

@@ -51,10 +51,10 @@ public class Invoice : IData
 
     public virtual string GetHashableData() =>
         this.CreatedOn.ToString(
-            format: "yyyy/MM/HH HH:mm:ss",
+            format: "yyyy/MM/dd HH:mm:ss",
             provider: CultureInfo.InvariantCulture) + "|" + this.BillNo
-                                                      + "|" + this.TotalAmount.ToString(format: "0.00") + "|"
-                                                      + this.VAT.ToString(format: "0.00") + "|" + this.OperatorCode
+                                                      + "|" + this.TotalAmount.ToString(format: "0.00", provider: CultureInfo.InvariantCulture) + "|"
+                                                      + this.VAT.ToString(format: "0.00", provider: CultureInfo.InvariantCulture) + "|" + this.OperatorCode
                                                       + "|" + this.TCRCode;
 
     public virtual void Validate()
@@ -111,12 +111,12 @@ public class Invoice : IData
             return;
         }
 
-        if (this.ProcessType == EInvoiceProcessType.NONE)
+        if ((this.ProcessType ?? EInvoiceProcessType.NONE) == EInvoiceProcessType.NONE)
         {
             throw new AccountsException(message: "Per faturen elektronike duhet zgjedhur procesi", code: ResponseStatusCode.InvalidRequest);
         }
 
-        if (this.InvoiceType == EInvoiceTypeCode.NONE)
+        if ((this.InvoiceType ?? EInvoiceTypeCode.NONE) == EInvoiceTypeCode.NONE)
         {
             throw new AccountsException(message: "Per faturen elektronike duhet zgjedhur lloji i fatures", code: ResponseStatusCode.InvalidRequest);
         }

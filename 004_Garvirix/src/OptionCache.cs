@@ -18,9 +18,9 @@ namespace Garvirix
 
         public static Option Get(OptionType type)
         {
-            // Unlike the other caches this loops, so a fetch that keeps returning null blocks the
-            // caller here.
-            while (_optionList == null)
+            // Like the other caches it fetches once per lookup while empty; a fetch that returns
+            // null leaves it empty and the lookup throws.
+            if (_optionList == null)
             {
                 _optionList = ApiClientV2.OptionListGet();
             }

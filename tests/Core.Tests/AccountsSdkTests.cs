@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -230,9 +231,12 @@ namespace Garvirix.Tests
             Instance.Initialize(config);
             Invoice[] invoices = { NewInvoice(NextBill()), NewInvoice(NextBill()) };
             TextWriter stdout = Console.Out;
+            CultureInfo culture = CultureInfo.CurrentCulture;
             var output = new StringWriter();
             _server.Server.Stop();
             Console.SetOut(output);
+            // A comma decimal separator and a local date pattern must not reach the signed text.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
             {
                 foreach (Invoice invoice in invoices)
@@ -242,6 +246,7 @@ namespace Garvirix.Tests
             }
             finally
             {
+                CultureInfo.CurrentCulture = culture;
                 Console.SetOut(stdout);
                 _server.Server.Open();
             }
@@ -252,11 +257,44 @@ namespace Garvirix.Tests
             for (int i = 0; i < invoices.Length; i++)
             {
                 Invoice invoice = invoices[i];
-                byte[] data = Encoding.ASCII.GetBytes($"L00000000A|{invoice.CreatedOn}|{invoice.BillNo}|bu000aa000|ab123cd456|sw000aa000|540.00");
+                string created = invoice.CreatedOn.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + invoice.CreatedOn.ToString("zzz", CultureInfo.InvariantCulture);
+                byte[] data = Encoding.ASCII.GetBytes($"L00000000A|{created}|{invoice.BillNo}|bu000aa000|ab123cd456|sw000aa000|540.00");
                 byte[] signature = Enumerable.Range(0, signatures[i].Length / 2).Select(b => Convert.ToByte(signatures[i].Substring(b * 2, 2), 16)).ToArray();
                 Assert.True(publicKey.VerifyData(data, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
                 Assert.Equal(BitConverter.ToString(MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(signatures[i]))).Replace("-", ""), invoice.NSLF);
             }
+        }
+
+        [Fact]
+        public void Process_ServiceDownAndNoSigningKey_RaisesTheErrorAndNeitherPrintsNorQueues()
+        {
+            AccountsConfig config = _server.NewConfig();
+            string publicOnly = Path.GetTempFileName();
+            File.WriteAllBytes(publicOnly, new X509Certificate2(config.CertificatePath, config.CertificatePassword).Export(X509ContentType.Cert));
+            config.CertificatePath = publicOnly;
+            config.CertificatePassword = null;
+            Instance.Initialize(config);
+            var errors = new List<string>();
+            OnErrorOccured handler = errors.Add;
+            Instance.OnErrorOccured += handler;
+            int bill = NextBill();
+            Invoice result;
+            _server.Server.Stop();
+            try
+            {
+                result = Instance.Process(bill, NewInvoice(bill), true, "Ana");
+            }
+            finally
+            {
+                _server.Server.Open();
+                Instance.OnErrorOccured -= handler;
+                Instance.Initialize(_server.NewConfig());
+                File.Delete(publicOnly);
+            }
+
+            Assert.Null(result);
+            Assert.Equal(2, errors.Count);
+            Assert.False(OfflineQueue().ContainsKey(bill));
         }
 
         [Fact]
@@ -424,6 +462,22 @@ namespace Garvirix.Tests
                 var refusal = Assert.IsType<AccountsException>(ex);
                 Assert.Equal(message, refusal.Message);
                 Assert.Equal(ResponseStatusCode.InvalidRequest, refusal.Code);
+            }
+        }
+
+        [Fact]
+        public void InvoiceHashableData_IsTheDayAndAmountsInTheInvariantCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var invoice = new Invoice { CreatedOn = new DateTime(2024, 1, 5, 14, 30, 0), BillNo = 7, TotalAmount = 1234.5m, VAT = 205.75m, OperatorCode = "op001", TCRCode = "ab123cd456" };
+                Assert.Equal("2024/01/05 14:30:00|7|1234.50|205.75|op001|ab123cd456", invoice.GetHashableData());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
         }
 

@@ -117,6 +117,18 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void OptionCache_EmptyReply_ThrowsInsteadOfAskingAgain()
+        {
+            _server.Data["OptionListGet"] = "null";
+
+            var lookup = System.Threading.Tasks.Task.Run(() => OptionCache.GetValue(OptionType.Subjekti));
+
+            Assert.Same(lookup, System.Threading.Tasks.Task.WhenAny(lookup, System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(10))).Result);
+            Assert.IsType<NullReferenceException>(lookup.Exception.InnerException);
+            Assert.Equal(1, _server.CallsOf("OptionListGet"));
+        }
+
+        [Fact]
         public void ProductCache_HandsOutCopies()
         {
             var product = ProductCache.Get(7);
