@@ -8,7 +8,7 @@ namespace Garvirix
     {
         public static string Show(string promptText)
         {
-            Form prompt = new Form();
+            using Form prompt = new Form();
             Label textLabel = new Label();
             TextBox textBox = new TextBox();
             Button confirmation = new Button();

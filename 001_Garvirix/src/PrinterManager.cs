@@ -479,8 +479,9 @@ namespace Garvirix
         }
 
         /// <summary>
-        /// Full bill on the default printer. Unlike PrintPartial, this has no try/catch, so an
-        /// exception from Print reaches CheckAndPrintInvoices and the job stays unprinted.
+        /// Full bill on the default printer. Like PrintPartial, errors are logged and not
+        /// rethrown, so the job is still marked and its kitchen and pickup tickets, already
+        /// printed, are not printed again on the next tick.
         /// </summary>
         public static void PrintTotal(Sale sale, SaleDetailList saleDetails, User user, Table table)
         {
@@ -499,9 +500,16 @@ namespace Garvirix
                 PrintTotal_PrintPage(e, context);
             };
 
-            lock (_lock)  // Prevent simultaneous printing
+            try
             {
-                pdoc.Print();
+                lock (_lock)  // Prevent simultaneous printing
+                {
+                    pdoc.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
             }
         }
         /// <summary>
@@ -973,8 +981,8 @@ namespace Garvirix
         }
 
         /// <summary>
-        /// Fiscal receipt on the default printer. Like PrintTotal, it does not catch exceptions
-        /// from Print.
+        /// Fiscal receipt on the default printer. Like PrintTotal, it logs errors from Print and
+        /// does not rethrow them.
         /// </summary>
         public static void PrintFiscal(Sale sale, SaleDetailList saleDetails)
         {
@@ -991,9 +999,16 @@ namespace Garvirix
                 PrintFiscal_PrintPage(e, context);
             };
 
-            lock (_lock)  // Prevent simultaneous printing
+            try
             {
-                pdoc.Print();
+                lock (_lock)  // Prevent simultaneous printing
+                {
+                    pdoc.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
             }
         }
         /// <summary>
@@ -1240,7 +1255,7 @@ namespace Garvirix
                 }
 
                 //QrCode
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 QRCodeData qrCodeData;
                 // With no fiscal QR text, a fixed localized message is encoded instead, so a code
                 // is always printed.
@@ -1253,13 +1268,13 @@ namespace Garvirix
                     string d = Lang._48OreFiskalizimi;
                     qrCodeData = qrGenerator.CreateQrCode(d, QRCodeGenerator.ECCLevel.L);
                 }
-                QRCode qrCode = new QRCode(qrCodeData);
+                using QRCode qrCode = new QRCode(qrCodeData);
 
                 // Rendered at 20 pixels per module and then scaled down to 150×150, so the size on
                 // paper stays the same whatever the QR version.
                 int pixelsPerModule = 20;
-                Bitmap qrCodeImage = qrCode.GetGraphic(pixelsPerModule);
-                qrCodeImage = new Bitmap(qrCodeImage, new Size(150, 150));
+                using Bitmap qrCodeLarge = qrCode.GetGraphic(pixelsPerModule);
+                using Bitmap qrCodeImage = new Bitmap(qrCodeLarge, new Size(150, 150));
 
                 line += 15;
                 e.Graphics.DrawImage(qrCodeImage, new PointF((width - qrCodeImage.Width) / 2, line));

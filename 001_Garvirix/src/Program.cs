@@ -198,8 +198,8 @@ namespace Garvirix
                 {
                     return;
                 }
-                // Forms never unsubscribe, so a handler of a closed form may throw; it must not
-                // stop the handlers of the open ones.
+                // Forms unsubscribe when they are disposed; a handler that throws must still not
+                // stop the handlers of the other forms.
                 foreach (FontSizeEventHandler handler in OnGridViewFontSizeChanged.GetInvocationList())
                 {
                     try

@@ -88,7 +88,10 @@ namespace Garvirix.Tests
             var sales = Show(new FrmSales());
             var prices = Show(new FrmPriceCategory());
             var supplies = Show(new FrmSuppliesAdd());
-            Show(new FrmProducts()).Close();
+            foreach (var closed in new Form[] { new FrmProducts(), new FrmPriceCategory(), new Garvirix.Forms.Reports.FrmReportProfit() })
+            {
+                Show(closed).Close();
+            }
 
             Call(_admin, "BtnZoomIn_ItemClick", null, null);
             Call(_admin, "BtnZoomIn_ItemClick", null, null);
@@ -100,6 +103,24 @@ namespace Garvirix.Tests
             Assert.Equal(7, grids.Count);
             Assert.All(grids, g => Assert.Equal(1, g.Appearance.Row.FontSizeDelta));
             Assert.Equal(1, Field<GridView>(sales, "gridView1").Appearance.FooterPanel.FontSizeDelta);
+            var handlers = ((Delegate)typeof(Program).GetField("OnGridViewFontSizeChanged", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).GetInvocationList();
+            Assert.DoesNotContain(handlers, h => ((Form)h.Target).IsDisposed);
+        }
+
+        [Fact]
+        public void OpenScreenOrReport_ComesForward_AndTheWaitBoxCloses()
+        {
+            foreach (var button in new[] { "BtnExpenses_ItemClick", "BtnRepProfit_ItemClick", "BtnRepKarteleMagazine_ItemClick", "BtnRepProductsSales_ItemClick",
+                "BtnPasqyraFinanciare_ItemClick", "BtnPayments_ItemClick", "BtnProductsPayments_ItemClick", "BtnUsersSalesPayments_ItemClick" })
+            {
+                Call(_admin, button, null, null);
+                var count = _admin.MdiChildren.Length;
+
+                Call(_admin, button, null, null);
+
+                Assert.Equal(count, _admin.MdiChildren.Length);
+                Assert.Empty(Application.OpenForms.OfType<WaitForm>());
+            }
         }
 
         [Theory]
@@ -388,8 +409,15 @@ namespace Garvirix.Tests
         {
             ApiClientV2.ProductDelete(3);
             var frm = Show(new FrmProducts());
-            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            Dialogs(() => Call(frm, "BtnExportExel_ItemClick", null, null), FileDialog(file));
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            Dialogs(() => Call(frm, "BtnExportExel_ItemClick", null, null), (f => f.GetType().Name == "DialogForm", f =>
+            {
+                var name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                name.Text = Path.Combine(folder, name.Text);
+                f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }));
+            var file = Directory.GetFiles(folder).Single();
+            Assert.Equal(Lang.Produktet + DateTime.Today.ToString("dd.MM.yyyy") + ".xlsx", Path.GetFileName(file));
             using (var book = new ClosedXML.Excel.XLWorkbook(file))
             {
                 var sheet = book.Worksheet(1);
@@ -417,7 +445,7 @@ namespace Garvirix.Tests
             Assert.Contains(Lang.Krijuar + "  \t4. Fanta", report);
             Assert.EndsWith("2" + Lang.NewProducts + Environment.NewLine + "2" + Lang.ExistProducts + Environment.NewLine + Lang.SuccessImport, report);
             Assert.Contains("Fanta", Column(Field<GridView>(frm, "gridView1"), "Name"));
-            File.Delete(file);
+            Directory.Delete(folder, true);
         }
 
         [Fact]
@@ -443,6 +471,15 @@ namespace Garvirix.Tests
             }
             Assert.DoesNotContain("1.", report);
             Assert.Contains(Lang.NotImportProduct, report);
+            Assert.DoesNotContain(ApiClientV2.ProductListGet(), p => p.Name == "Fanta");
+
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                Row(book.Worksheets.Add("Produktet"), 2, 1, "Fanta", "", "Freskuese", "njeqind", 90, 12, "Cope");
+                book.SaveAs(file);
+            }
+            Dialogs(() => Call(frm, "BtnImportExel_ItemClick", null, null), FileDialog(file));
+            Assert.Empty(Application.OpenForms.OfType<WaitForm>());
             Assert.DoesNotContain(ApiClientV2.ProductListGet(), p => p.Name == "Fanta");
             File.Delete(file);
         }
@@ -471,11 +508,12 @@ namespace Garvirix.Tests
         public void PriceLists_ShowEachListsPrices_AndAnEditedPriceIsSaved()
         {
             var happy = ApiClientV2.PriceCategoryInsert(new PriceCategory { Name = "Happy Hour", UseTimeRange = true, StartTime = TimeSpan.FromHours(17), EndTime = TimeSpan.FromHours(19) });
+            ApiClientV2.PriceCategoryInsert(new PriceCategory { Name = "Vip" });
             var frm = Show(new FrmPriceCategory());
             var lists = Field<GridView>(frm, "gridView1");
             var prices = Field<GridView>(frm, "gridView2");
-            Assert.Equal(new object[] { "Happy Hour" }, Column(lists, "Name"));
-            Assert.Equal(new object[] { Lang.MeOre }, Column(lists, "Type"));
+            Assert.Equal(new object[] { "Happy Hour", "Vip" }, Column(lists, "Name"));
+            Assert.Equal(Lang.MeOre, Column(lists, "Type")[0]);
 
             lists.FocusedRowHandle = 0;
 
@@ -489,6 +527,14 @@ namespace Garvirix.Tests
 
             Assert.Equal(45m, ApiClientV2.ProductPriceListGet(happy.PriceCategoryId).Single(p => p.ProductId == 2).Price);
             Assert.Equal(60m, ApiClientV2.ProductListGet().Single(p => p.ProductId == 2).Price);
+
+            prices.GetDataRow(prices.FocusedRowHandle)["NewPrice"] = DBNull.Value;
+            Call(frm, "GridView2_CellValueChanged", prices, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(prices.FocusedRowHandle, Field<DevExpress.XtraGrid.Columns.GridColumn>(frm, "CNewPrice"), DBNull.Value));
+            Assert.Equal(45m, ApiClientV2.ProductPriceListGet(happy.PriceCategoryId).Single(p => p.ProductId == 2).Price);
+
+            _server.Server.Stop();
+            lists.FocusedRowHandle = 1;
+            Assert.Null(Field<DevExpress.XtraGrid.GridControl>(frm, "gridControl2").DataSource);
         }
 
         [Fact]
@@ -721,6 +767,14 @@ namespace Garvirix.Tests
             Assert.Equal(SaleStatus.Porositur, ApiClientV2.SaleGet(open.SaleId).Status);
             Assert.Equal(SaleStatus.Fshire, ApiClientV2.SaleGet(finished.SaleId).Status);
             Assert.Equal(0m, view.GetDataRow(view.FocusedRowHandle)["Amount"]);
+
+            view.SortInfo.Add(new DevExpress.XtraGrid.Columns.GridColumnSortInfo(Field<DevExpress.XtraGrid.Columns.GridColumn>(frm, "CUsername"), DevExpress.Data.ColumnSortOrder.Ascending));
+            view.GroupCount = 1;
+            Call(frm, "BtnRefresh_ItemClick", null, null);
+            view.FocusedRowHandle = -1;
+            Assert.True(view.IsGroupRow(view.GetSelectedRows().Single()));
+            Call(frm, "BtnDelete_ItemClick", null, null);
+            Assert.Equal(3, _messages.Count);
         }
 
         [Theory]
@@ -789,11 +843,16 @@ namespace Garvirix.Tests
             Click(frm, "BtnSave_Click");
             var plain = Sell(new Sale { Status = SaleStatus.Ekzekutuar, TableId = 1 }, (1, 2));
             var fiscal = Sell(new Sale { Status = SaleStatus.Ekzekutuar, TableId = 1 }, (3, 1));
+            var unflagged = ApiClientV2.SaleInsert(new SaleFilter
+            {
+                Sale = new Sale { Status = SaleStatus.Ekzekutuar, TableId = 1, UserId = MyUser.Current.UserId },
+                SaleDetailList = new SaleDetailList { new SaleDetail { ProductId = 2, Product = "Uje", Quantity = 3, Price = 60 } },
+            });
             ApiClientV2.SaleUpdateFiscalization(new Sale { SaleId = fiscal.SaleId, NSLF = "A1B2C3D4E5", NIVF = "1234-5678", QrCode = "https://example.invalid/qr", IsFiscal = true });
             var sales = Show(new FrmSales());
             var view = Field<GridView>(sales, "gridView1");
 
-            foreach (var (sale, parts) in new[] { (plain, new[] { "Bar Qendra", "Coca Cola", "300" }), (fiscal, new[] { "Bar Qendra", "Kafe", "A1B2C3D4E5", "1234-5678" }) })
+            foreach (var (sale, parts) in new[] { (plain, new[] { "Bar Qendra", "Coca Cola", "300" }), (fiscal, new[] { "Bar Qendra", "Kafe", "A1B2C3D4E5", "1234-5678" }), (unflagged, new[] { "Bar Qendra", "Uje", "180" }) })
             {
                 var before = CupsPdf.Files("Receipt");
                 Select(view, "SaleId", sale.SaleId);
@@ -836,6 +895,7 @@ namespace Garvirix.Tests
             Assert.False(Field<DevExpress.XtraBars.BarButtonItem>(frm, "btnResetBillNo").Enabled);
             Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, Field<DevExpress.XtraBars.BarButtonItem>(frm, "btnReprint").Visibility);
             Assert.Equal(canDelete, Field<DevExpress.XtraBars.BarButtonItem>(frm, "btnDelete").Enabled);
+            Assert.Equal(canDelete, Field<DevExpress.XtraBars.BarButtonItem>(frm, "btnRemove").Enabled);
             Assert.False(Field<DevExpress.XtraGrid.Columns.GridColumn>(frm, "CSasia").OptionsColumn.AllowEdit);
             Field<GridView>(frm, "gridView1").FocusedRowHandle = 0;
             SetQuantity(frm, "Coca Cola", 5);

@@ -185,9 +185,10 @@ namespace Garvirix.Tests
                 Click(frm, "BtnAdd_Click");
             });
             var table = ApiClientV2.TableListGet().Single(t => t.Name == "Tavolina 2");
-            Assert.Equal(new[] { 120, 80 }, new[] { table.Dy, table.Dx });
+            Assert.Equal(new[] { 120, 80 }, new[] { table.Dx, table.Dy });
             var buttons = Field<GroupControl>(main, "gbxTables").Controls.OfType<SimpleButton>().ToList();
             var added = buttons.Single(b => b.Text == "Tavolina 2");
+            Assert.Equal(new[] { 120, 80 }, new[] { added.Width, added.Height });
             Assert.DoesNotContain(buttons, b => b != added && b.Bounds.IntersectsWith(added.Bounds));
 
             table.X = 400;
@@ -201,7 +202,7 @@ namespace Garvirix.Tests
                 Click(frm, "BtnAdd_Click");
             });
             table = ApiClientV2.TableListGet().Single(t => t.TableId == table.TableId);
-            Assert.Equal(area.Width - 100, table.Dy);
+            Assert.Equal(area.Width - 100, table.Dx);
             Assert.Equal(100, table.X);
             Assert.Empty(_messages);
         }

@@ -115,7 +115,7 @@ namespace Garvirix.Tests
         public void AnotherUsersTable_TurnsRedOnRifresko_IsRefused_AndAFreeTableStillOpens()
         {
             var main = Cashier();
-            ApiClientV2.TableInsert(new Table { Name = "Tavolina 2", X = 150, Y = 10, Dx = 80, Dy = 120 });
+            ApiClientV2.TableInsert(new Table { Name = "Tavolina 2", X = 150, Y = 10, Dx = 120, Dy = 80 });
             var admin = _server.Login(BackendServer.AdminName, BackendServer.AdminPin);
             ApiClientV2.SaleInsertOrUpdate(new SaleFilter
             {

@@ -257,6 +257,37 @@ namespace Garvirix.Tests
             Assert.Equal(new[] { Lang.Norecords }, _messages);
         }
 
+        [Fact]
+        public void ProductsSales_ThermalSlipTooLongForAPage_GoesOnToTheNext()
+        {
+            var names = Enumerable.Range(1, 45).Select(i => $"Artikull {i:00}").ToList();
+            var lines = names.Select(n => ApiClientV2.ProductInsert(new ProductFilter { Products = new Product { Name = n, CategoryId = 1, UnitId = 1, TvshId = 1, Price = 10, Cost = 5, Stock = 100, IsForSale = true } }))
+                .Select(p => (p.ProductId, 1m, 10m)).ToArray();
+            Sell(_admin.UserId, lines);
+            var frm = Open<FrmReportProductsSales>("BtnRepProductsSales_ItemClick");
+            Click(frm, "BtnSearch_ItemClick");
+
+            var before = CupsPdf.Files("Receipt");
+            Click(frm, "BtnPrintTermik_ItemClick");
+
+            var slip = CupsPdf.WaitForText("Receipt", before, names.Concat(new[] { "www.vendor.example" }).ToArray()) ?? "";
+            Assert.All(names, n => Assert.Contains(n, slip));
+            Assert.Matches(@"Artikull 45\s+1\s+10\s+10\s[\s\S]*\s450\s", slip);
+        }
+
+        [Theory]
+        [InlineData("BtnRepKarteleMagazine_ItemClick", "BtnSearch_ItemClick")]
+        [InlineData("BtnUsersShifts_ItemClick", "Refresh_ItemClick")]
+        public void Search_WhenTheServerFails_ClosesTheWaitBox(string button, string search)
+        {
+            var frm = OpenByButton(button);
+            _server.Server.Stop();
+
+            Assert.ThrowsAny<Exception>(() => Click(frm, search));
+
+            Assert.Empty(Application.OpenForms.OfType<WaitForm>());
+        }
+
         [Theory]
         [InlineData("BtnRepProductsSales_ItemClick", "BtnExport_ItemClick")]
         [InlineData("BtnProductsPayments_ItemClick", "BtnExportExcel_ItemClick")]

@@ -150,8 +150,9 @@ public partial class FrmExpensesAdd : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            // On failure the dialog stays open and nothing is shown to the user.
+            // On failure the dialog stays open and the error is shown.
             Log.Error(ex);
+            Program.ShowError(LanguageHelper.Get(ex.Message));
         }
     }
 

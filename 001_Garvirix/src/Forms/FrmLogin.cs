@@ -188,7 +188,7 @@ public partial class FrmLogin : Form
                     };
 
                     button.Click += BtnUser_Click;
-                    button.Font = new Font("Tahoma, 12pt", 12);
+                    button.Font = new Font("Tahoma", 12);
                     button.Cursor = Cursors.Hand;
                     button.Width = 220;
                     button.Height = 35;
@@ -204,7 +204,7 @@ public partial class FrmLogin : Form
         // The designer buttons for View All and Dil are re-added after Controls.Clear so that they
         // always sit in the row below the last user.
         var btnViewAll = BtnViewAll;
-        btnViewAll.Font = new Font("Tahoma, 12pt", 12);
+        btnViewAll.Font = new Font("Tahoma", 12);
         btnViewAll.Cursor = Cursors.Hand;
         btnViewAll.Width = 115;
         btnViewAll.Height = 35;
@@ -212,7 +212,7 @@ public partial class FrmLogin : Form
         panelUsers.Controls.Add(btnViewAll);
 
         var btnDil = BtnDil;
-        btnDil.Font = new Font("Tahoma, 12pt", 12);
+        btnDil.Font = new Font("Tahoma", 12);
         btnDil.Cursor = Cursors.Hand;
         btnDil.Width = 115;
         btnDil.Height = 35;

@@ -169,7 +169,9 @@ namespace Garvirix.Forms {
                 if(form is FrmExpenses) {
                     form.BringToFront();
                     create = false;
+                    // Closing the wait box takes it out of OpenForms, so the scan stops here.
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -290,6 +292,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -313,6 +316,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -337,6 +341,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -359,6 +364,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -400,6 +406,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -424,6 +431,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -448,6 +456,7 @@ namespace Garvirix.Forms {
                     form.BringToFront();
                     create = false;
                     Wait.Close();
+                    break;
                 }
             }
 
@@ -617,8 +626,12 @@ namespace Garvirix.Forms {
             int totalSales = 5000;
             int batchSize = 100;
 
-            // If there are no active users, the sales use user id 0.
+            // If there are no active users, the sales use user id 0. Without a table or a product
+            // no sale can be made.
             int userId = users.Count > 0 ? users[0].UserId : 0;
+            if(tables.Count == 0 || products.Count == 0) {
+                return;
+            }
 
             for(int i = 0; i < totalSales; i++) {
                 var table = tables[rnd.Next(tables.Count)];

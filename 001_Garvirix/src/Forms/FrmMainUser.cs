@@ -112,8 +112,8 @@ namespace Garvirix.Forms
             {
                 button = new SimpleButton()
                 {
-                    Height = table.Dx,
-                    Width = table.Dy,
+                    Height = table.Dy,
+                    Width = table.Dx,
                     Left = table.X,
                     Top = table.Y,
                     Tag = table.TableId,

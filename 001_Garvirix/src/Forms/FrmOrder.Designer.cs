@@ -10,6 +10,7 @@ namespace Garvirix.Forms
             {
                 components.Dispose();
             }
+            Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
             base.Dispose(disposing);
         }
 

@@ -157,6 +157,8 @@ public class FrmPriceCategory : RibbonForm
         }
         catch (Exception ex)
         {
+            // The earlier category's prices are taken away, so none is edited under this id.
+            gridControl2.DataSource = null;
             Log.Error(ex);
         }
     }
@@ -187,7 +189,7 @@ public class FrmPriceCategory : RibbonForm
 
     private void BtnAdd_ItemClick(object sender, ItemClickEventArgs e)
     {
-        FrmPriceCategoryAdd frmPriceCategoryAdd = new FrmPriceCategoryAdd();
+        using FrmPriceCategoryAdd frmPriceCategoryAdd = new FrmPriceCategoryAdd();
         frmPriceCategoryAdd.ShowDialog();
         // Only a positive id from the dialog reloads the list and selects the new category.
         if (frmPriceCategoryAdd._priceListId > 0)
@@ -214,7 +216,7 @@ public class FrmPriceCategory : RibbonForm
             {
                 DataRow row = ((DataRowView)rowObject).Row;
                 _priceListId = (int)row.ItemArray[0];
-                FrmPriceCategoryAdd frmPriceCategoryAdd = new FrmPriceCategoryAdd(_priceListId);
+                using FrmPriceCategoryAdd frmPriceCategoryAdd = new FrmPriceCategoryAdd(_priceListId);
                 frmPriceCategoryAdd.ShowDialog();
                 FillPriceList();
                 // The list is reloaded after every edit dialog, even when the dialog was
@@ -314,6 +316,11 @@ public class FrmPriceCategory : RibbonForm
         foreach (int num in selectedRows)
         {
             DataRow row = ((DataRowView)gridView2.GetRow(num)).Row;
+            // A cleared cell holds no price, so nothing is saved for it.
+            if (row["NewPrice"] == DBNull.Value)
+            {
+                continue;
+            }
             // Every selected row is saved at once with its NewPrice, under the category in
             // _priceListId, so that field must match the category shown in gridView2.
             ApiClientV2.ProductPriceUpdate(new ProductPrice
@@ -354,6 +361,7 @@ public class FrmPriceCategory : RibbonForm
         {
             components.Dispose();
         }
+        Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
         base.Dispose(disposing);
     }
 

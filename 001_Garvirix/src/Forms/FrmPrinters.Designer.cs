@@ -10,6 +10,7 @@ partial class FrmPrinters
         {
             components.Dispose();
         }
+        Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
         base.Dispose(disposing);
     }
 

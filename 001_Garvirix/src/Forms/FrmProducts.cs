@@ -234,7 +234,7 @@ namespace Garvirix.Forms
                 // refilled after each one, so later handles refer to the rebuilt table.
                 foreach (int selectedRowHandle in gridView1.GetSelectedRows())
                 {
-                    FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Edit);
+                    using FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Edit);
                     frm.ShowDialog();
 
                     FillProducts();
@@ -249,7 +249,7 @@ namespace Garvirix.Forms
 
         private void BtnAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FrmProductsAdd frm = new FrmProductsAdd(0, Action.Add);
+            using FrmProductsAdd frm = new FrmProductsAdd(0, Action.Add);
             frm.ShowDialog();
 
             // The grid is refilled only when the add dialog reports a saved product with an id
@@ -307,8 +307,13 @@ namespace Garvirix.Forms
                     Program.ShowWarning(Lang.Zgjidhni_Produktin);
                 }
             }
-            catch
+            catch (POSException pe)
             {
+                Program.ShowError(LanguageHelper.Get(pe.Message));
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
             }
         }
 
@@ -359,7 +364,7 @@ namespace Garvirix.Forms
                 {
                     foreach (int selectedRowHandle in gridView1.GetSelectedRows())
                     {
-                        FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Clone);
+                        using FrmProductsAdd frm = new FrmProductsAdd((int)gridView1.GetDataRow(selectedRowHandle)["ProductId"], Action.Clone);
                         frm.ShowDialog();
 
                         FillProducts();
@@ -429,9 +434,10 @@ namespace Garvirix.Forms
             {
                 SaveFileDialog saveFile2 = new SaveFileDialog();
                 saveFile2.Filter = "Excel Format|*.xlsx";
-                // The default file name ends with today's date, for example Produktet plus
-                // 05.03.2024 when Lang.Produktet holds Produktet.
-                saveFile2.FileName = $"{Lang.Produktet}{DateTime.Now.Date:dd.MM.yyyy}";
+                // The default file name ends with today's date and the extension, for example
+                // Produktet05.03.2024.xlsx when Lang.Produktet holds Produktet; without it the
+                // dotted date would pass for the extension.
+                saveFile2.FileName = $"{Lang.Produktet}{DateTime.Now.Date:dd.MM.yyyy}.xlsx";
                 saveFile2.Title = Lang.EksportoProduktet;
                 DialogResult result = saveFile2.ShowDialog();
 
@@ -700,7 +706,12 @@ namespace Garvirix.Forms
                                     // unit.
                                     UnitCache.Reset();
 
-                                    p.UnitId = _unit.UnitId;
+                                    // As with the category, a null insert leaves UnitId at its
+                                    // default and the product is still inserted.
+                                    if (_unit != null)
+                                    {
+                                        p.UnitId = _unit.UnitId;
+                                    }
                                 }
 
                                 // An empty barcode cell is stored as an empty string.
@@ -758,9 +769,8 @@ namespace Garvirix.Forms
                         Cursor.Current = Cursors.Default;
                     }
 
-                    // The wait form is closed only on the success path. On the error path it was
-                    // closed before the message box. An exception before this point leaves it
-                    // open.
+                    // The wait form is closed here on the success path. On the error path it was
+                    // closed before the message box, and an exception closes it in the catch.
                     SplashScreenManager.CloseForm();
 
                     FillProducts();
@@ -768,10 +778,12 @@ namespace Garvirix.Forms
             }
             catch (POSException pe)
             {
+                SplashScreenManager.CloseForm();
                 Program.ShowError(LanguageHelper.Get(pe.Message));
             }
             catch (Exception ex)
             {
+                SplashScreenManager.CloseForm();
                 Log.Error(ex);
             }
         }
@@ -829,7 +841,7 @@ namespace Garvirix.Forms
 
         private void BtnPriceList_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FrmPriceCategory frm = new FrmPriceCategory();
+            using FrmPriceCategory frm = new FrmPriceCategory();
             frm.ShowDialog();
         }
     }

@@ -81,8 +81,8 @@ namespace Garvirix.Forms
             // and applies a filter only on an exact single hit.
             LuClient.EditValue = Lang.All;
             // Waiters are locked to their own user in the seller filter. They cannot reset the
-            // bill counter or reprint. Delete is allowed only when the KamarieriFshinShitjet option
-            // is set.
+            // bill counter or reprint. Delete and Pastro are allowed only when the
+            // KamarieriFshinShitjet option is set.
             if (MyUser.Current.UserType == PersonType.Shites)
             {
                 cbxShites.Enabled = false;
@@ -92,10 +92,12 @@ namespace Garvirix.Forms
                 if (OptionCache.GetBool(OptionType.KamarieriFshinShitjet))
                 {
                     btnDelete.Enabled = true;
+                    btnRemove.Enabled = true;
                 }
                 else
                 {
                     btnDelete.Enabled = false;
+                    btnRemove.Enabled = false;
                 }
                 // Passing the current user id makes that user the preselected combo entry. Passing
                 // 0 leaves "All" selected.
@@ -396,8 +398,14 @@ namespace Garvirix.Forms
         private void BtnRefresh_ItemClick(object sender, ItemClickEventArgs e)
         {
             Wait.Show();
-            FillSales();
-            Wait.Close();
+            try
+            {
+                FillSales();
+            }
+            finally
+            {
+                Wait.Close();
+            }
         }
 
         private void GridView1_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
@@ -438,7 +446,13 @@ namespace Garvirix.Forms
             {
                 foreach (var index in gridView1.GetSelectedRows())
                 {
-                    var saleId = (long)gridView1.GetDataRow(index)["SaleId"];
+                    // A group row has no data row and no sale to delete.
+                    var dataRowView = gridView1.GetDataRow(index);
+                    if (dataRowView == null)
+                    {
+                        continue;
+                    }
+                    var saleId = (long)dataRowView["SaleId"];
                     var result = ApiClientV2.SaleGet(saleId);
                     if (saleId > 0)
                     {
@@ -768,7 +782,7 @@ namespace Garvirix.Forms
                             var table = TableCache.Get(sale.TableId);
                             if (list != null)
                             {
-                                if (sale.IsFiscal.Value)
+                                if (sale.IsFiscal == true)
                                 {
                                     PrinterManager.PrintFiscal(sale, list);
                                 }
@@ -838,6 +852,7 @@ namespace Garvirix.Forms
             {
                 components.Dispose();
             }
+            Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
             base.Dispose(disposing);
         }
 

@@ -57,9 +57,9 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
             }
 
             txtName.Text = _table.Name;
-            // Dy is the button's width and Dx its height, as the table map draws them.
-            spWidth.Value = _table.Dy;
-            spHeight.Value = _table.Dx;
+            // Dx is the button's width and Dy its height, as the table map draws them.
+            spWidth.Value = _table.Dx;
+            spHeight.Value = _table.Dy;
             Text = Lang.Modifiko;
             BtnAdd.Text = Lang.Modifiko;
         }
@@ -83,17 +83,17 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
             }
 
             _table.Name = txtName.Text.Trim();
-            _table.Dy = (int)spWidth.Value;
-            _table.Dx = (int)spHeight.Value;
+            _table.Dx = (int)spWidth.Value;
+            _table.Dy = (int)spHeight.Value;
 
             if (_edit)
             {
                 // A size larger than the area is cut to it, and the position is moved back so the
                 // whole table stays inside, e.g. X 700 with width 150 in a 800 wide area becomes 650.
-                _table.Dy = Math.Min(_table.Dy, _areaWidth);
-                _table.Dx = Math.Min(_table.Dx, _areaHeight);
-                _table.X = Math.Max(0, Math.Min(_table.X, _areaWidth - _table.Dy));
-                _table.Y = Math.Max(0, Math.Min(_table.Y, _areaHeight - _table.Dx));
+                _table.Dx = Math.Min(_table.Dx, _areaWidth);
+                _table.Dy = Math.Min(_table.Dy, _areaHeight);
+                _table.X = Math.Max(0, Math.Min(_table.X, _areaWidth - _table.Dx));
+                _table.Y = Math.Max(0, Math.Min(_table.Y, _areaHeight - _table.Dy));
                 if (!ApiClientV2.TableUpdate(_table))
                 {
                     Program.ShowError(Lang.FailedToEdit);
@@ -105,8 +105,8 @@ public partial class FrmTablesAdd : DevExpress.XtraEditors.XtraForm
                 // A new table goes beside the rightmost table of the map, where none covers it; the
                 // tables are read afresh, since a drag saves a position without refreshing the cache.
                 TableCache.Reset();
-                Table last = TableCache.GetAll().OrderBy(t => t.X + t.Dy).LastOrDefault();
-                _table.X = last == null ? 10 : last.X + last.Dy + 10;
+                Table last = TableCache.GetAll().OrderBy(t => t.X + t.Dx).LastOrDefault();
+                _table.X = last == null ? 10 : last.X + last.Dx + 10;
                 _table.Y = last == null ? 10 : last.Y;
                 if (ApiClientV2.TableInsert(_table) == null)
                 {

@@ -165,8 +165,14 @@ namespace Garvirix.Forms.Reports
         private void BtnSearch_ItemClick(object sender, ItemClickEventArgs e)
         {
             Wait.Show();
-            FillReport();
-            Wait.Close();
+            try
+            {
+                FillReport();
+            }
+            finally
+            {
+                Wait.Close();
+            }
         }
         #endregion
 
@@ -208,7 +214,8 @@ namespace Garvirix.Forms.Reports
 
             if (fileResult == DialogResult.OK && fileImg.FileName != "")
             {
-                try { ctSales.ExportToImage(fileImg.FileName, System.Drawing.Imaging.ImageFormat.Png); }
+                // A .jpg name, as the JPEG filter gives, is written as JPEG; any other as PNG.
+                try { ctSales.ExportToImage(fileImg.FileName, Path.GetExtension(fileImg.FileName).Equals(".jpg", StringComparison.OrdinalIgnoreCase) ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png); }
                 catch (Exception ex) { Log.Error(ex); }
             }
         }

@@ -17,6 +17,7 @@ namespace Garvirix.Forms.Reports
             {
                 components.Dispose();
             }
+            Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
             base.Dispose(disposing);
         }
 

@@ -177,8 +177,14 @@ namespace Garvirix.Forms.Reports
         private void BtnSearch_ItemClick(object? sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Wait.Show();
-            FillProductsKarteleMagazine();
-            Wait.Close();
+            try
+            {
+                FillProductsKarteleMagazine();
+            }
+            finally
+            {
+                Wait.Close();
+            }
         }
 
         private void BtnExport_ItemClick(object? sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -12,6 +12,7 @@ namespace Garvirix.Forms.Reports
 			{
 				components.Dispose();
 			}
+			Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
 			base.Dispose(disposing);
 		}
 

@@ -177,7 +177,8 @@ namespace Garvirix.Forms.Reports
 				pos += 30;
 
 				var dateFrom = (DateTime)this.cbxDate.EditValue;
-				var dateTo = dateFrom.AddDays(1);
+				// The same day as the grid's: up to one second before the same time the next day.
+				var dateTo = dateFrom.AddDays(1).AddSeconds(-1);
 				text = dateFrom.ToString("dd/MM/yyyy");
 				size = e.Graphics.MeasureString(text, productsFont);
 				e.Graphics.DrawString(text, productsFont, Brushes.Black, 10, pos);
@@ -317,8 +318,14 @@ namespace Garvirix.Forms.Reports
 		private void BtnFiltro_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			Wait.Show();
-			this.FillPaymentsProducts();
-			Wait.Close();
+			try
+			{
+				this.FillPaymentsProducts();
+			}
+			finally
+			{
+				Wait.Close();
+			}
 		}
 
 		private void BtnExportExcel_ItemClick(object sender, ItemClickEventArgs e)

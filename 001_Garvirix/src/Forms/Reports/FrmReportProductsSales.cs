@@ -19,6 +19,10 @@ namespace Garvirix.Forms.Reports
     public partial class FrmReportProductsSales : RibbonForm
     {
         private ReportList _reportList;
+        /// <summary>
+        /// Rows of _reportList the thermal print has put on its earlier pages.
+        /// </summary>
+        private int _printedRows;
         private static readonly string _gxLayout = "gxProductsSales.xml";
         private static readonly string _gxOriginalLayout = "gxOriginalProductsSales.xml";
         
@@ -45,7 +49,7 @@ namespace Garvirix.Forms.Reports
 
             Utils_OnGridViewFontSizeChanged();
 
-            // The handler is attached on every load and is never detached when the form closes.
+            // The handler is attached on every load and detached when the form is disposed.
             Program.OnGridViewFontSizeChanged += Utils_OnGridViewFontSizeChanged;
             (DateTime start, DateTime end) = Program.GetDayInterval(DateTime.Today);
             dtFrom.EditValue = start;
@@ -138,9 +142,14 @@ namespace Garvirix.Forms.Reports
         private void BtnSearch_ItemClick(object sender, ItemClickEventArgs e)
         {
             Wait.Show();
-            // If FillProductsSales throws, Wait.Close is skipped.
-            FillProductsSales();
-            Wait.Close();
+            try
+            {
+                FillProductsSales();
+            }
+            finally
+            {
+                Wait.Close();
+            }
         }
 
         private void BtnExport_ItemClick(object sender, ItemClickEventArgs e)
@@ -167,7 +176,10 @@ namespace Garvirix.Forms.Reports
             // DataRowCount is zero before the first search, which keeps the print handler from
             // reading a null _reportList.
             if (gridView1.DataRowCount > 0)
+            {
+                _printedRows = 0;
                 printDocument1.Print();
+            }
             else
                 Program.ShowInformation(Lang.Norecords);
         }
@@ -190,6 +202,9 @@ namespace Garvirix.Forms.Reports
                 // Quantity starts at part 3 and price at part 4, while value is right-aligned to
                 // the margin. At 80 mm each part is about 47 px.
                 float parts = (rightMarginX - 10) / 6;
+                // The foot of the page's printable area: MarginBounds is in hundredths of an inch,
+                // and under Mono the page unit is the point (1/72 in).
+                float pageBottom = e.MarginBounds.Bottom * (e.Graphics.PageUnit == GraphicsUnit.Point ? 0.72f : 1f);
 
                 Font printFont, printFontBold, printFontBoldBig, printFontBrand, printFontSmall;
 
@@ -246,9 +261,10 @@ namespace Garvirix.Forms.Reports
                 offsetY -= 10;
                 decimal subtotal, quantity, price;
                 decimal total = 0;
-                // Everything is drawn on one page and HasMorePages is never set, so rows past the
-                // bottom of the roll page are lost. The loop uses _reportList, which stays null
-                // until a search has run.
+                int row = 0;
+                // Each page repeats the heading and goes on from the first row not yet printed; a
+                // row that would pass the foot of the page starts the next one. The loop uses
+                // _reportList, which stays null until a search has run.
                 foreach (Report r in _reportList)
                 {
                     string name = r.Product;
@@ -262,6 +278,17 @@ namespace Garvirix.Forms.Reports
                     // directly.
                     subtotal = price * quantity;
                     total += subtotal;
+                    // Rows of earlier pages only count towards the total.
+                    if (row++ < _printedRows)
+                    {
+                        continue;
+                    }
+                    if (offsetY + 20 > pageBottom)
+                    {
+                        e.HasMorePages = true;
+                        return;
+                    }
+                    _printedRows++;
                     offsetY += 20;
                     e.Graphics.DrawString(name, printFont, Brushes.Black, 10, offsetY);
                     linesize = e.Graphics.MeasureString(quantity.ToString("#,##0.##"), printFont);
@@ -270,6 +297,13 @@ namespace Garvirix.Forms.Reports
                     e.Graphics.DrawString(price.ToString("#,##0.##"), printFont, Brushes.Black, 10 + parts * 4, offsetY);
                     linesize = e.Graphics.MeasureString(subtotal.ToString("#,##0.##"), printFont);
                     e.Graphics.DrawString(subtotal.ToString("#,##0.##"), printFont, Brushes.Black, rightMarginX - linesize.Width, offsetY);
+                }
+                // The total and the footer take about 60 more; without that room they go on a page
+                // of their own.
+                if (offsetY + 60 > pageBottom)
+                {
+                    e.HasMorePages = true;
+                    return;
                 }
                 offsetY += 15;
                 e.Graphics.DrawLine(Pens.Black, 10, offsetY, rightMarginX, offsetY);

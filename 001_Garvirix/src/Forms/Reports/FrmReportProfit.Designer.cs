@@ -49,6 +49,7 @@ partial class FrmReportProfit
         {
             components.Dispose();
         }
+        Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
         base.Dispose(disposing);
     }
 

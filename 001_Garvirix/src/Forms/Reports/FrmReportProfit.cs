@@ -96,8 +96,14 @@ public partial class FrmReportProfit : RibbonForm
     private void BtnRefresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
         Wait.Show();
-        FillProfit();
-        Wait.Close();
+        try
+        {
+            FillProfit();
+        }
+        finally
+        {
+            Wait.Close();
+        }
     }
 
     private void CbxFrom_EditValueChanged(object sender, EventArgs e)
@@ -121,7 +127,7 @@ public partial class FrmReportProfit : RibbonForm
 
     private void BtnExporto_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        var sfd = new SaveFileDialog
+        using var sfd = new SaveFileDialog
         {
             Filter = "Excel Format|*.xlsx",
             FileName = $"{Lang.Raport___Fitimi}",

@@ -34,6 +34,7 @@ namespace Garvirix.Forms.Reports
             if (disposing && (components != null))
                 components.Dispose();
 
+            Program.OnGridViewFontSizeChanged -= Utils_OnGridViewFontSizeChanged;
             base.Dispose(disposing);
         }
 

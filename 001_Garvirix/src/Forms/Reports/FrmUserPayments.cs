@@ -131,10 +131,12 @@ namespace Garvirix.Forms.Reports {
         private void Refresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
 
             Wait.Show();
-
-            FillTurnetEHapura();
-
-            Wait.Close();
+            try {
+                FillTurnetEHapura();
+            }
+            finally {
+                Wait.Close();
+            }
         }
 
 
