@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Garvirix;
 using Garvirix.Common;
 using Garvirix.Domain;
@@ -121,9 +122,9 @@ namespace Core.Tests
         {
             _server.Data["OptionListGet"] = "null";
 
-            var lookup = System.Threading.Tasks.Task.Run(() => OptionCache.GetValue(OptionType.Subjekti));
+            var lookup = Task.Run(() => OptionCache.GetValue(OptionType.Subjekti));
 
-            Assert.Same(lookup, System.Threading.Tasks.Task.WhenAny(lookup, System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(10))).Result);
+            Assert.Same(lookup, Task.WhenAny(lookup, Task.Delay(TimeSpan.FromSeconds(10))).Result);
             Assert.IsType<NullReferenceException>(lookup.Exception.InnerException);
             Assert.Equal(1, _server.CallsOf("OptionListGet"));
         }
