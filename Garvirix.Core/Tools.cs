@@ -64,21 +64,21 @@ namespace Garvirix
         public static string GetIP()
         {
             // If the host has no IPv4 address, an empty string is returned.
-            string _IP = string.Empty;
+            string ip = string.Empty;
 
             //Merr IP-në e procesimit
-            foreach (var _ip in System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList)
+            foreach (var address in System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList)
             {
                 // Only the first IPv4 address in DNS order is taken, and IPv6 addresses are
                 // skipped.
-                if (_ip.AddressFamily == AddressFamily.InterNetwork)
+                if (address.AddressFamily == AddressFamily.InterNetwork)
                 {
-                    _IP = _ip.ToString();
+                    ip = address.ToString();
                     break;
                 }
             }
 
-            return _IP;
+            return ip;
         }
 
         /// <summary>
@@ -86,8 +86,9 @@ namespace Garvirix
         /// </summary>
         public static decimal RoundTo2(decimal no)
         {
-            // The factors cancel out (10 × 10 / 100 = 1). Math.Round uses banker's rounding, so
-            // 2.345 gives 2.34 and 2.355 gives 2.36.
+            // The factors cancel out in value (10 × 10 / 100 = 1) but give the result at least two
+            // decimal places, so 2.5 shows as 2.50. Math.Round uses banker's rounding, so 2.345
+            // gives 2.34 and 2.355 gives 2.36.
             return Math.Round(no * 10.00M * 10.00M / 100.00M, 2);
         }
 
@@ -96,8 +97,8 @@ namespace Garvirix
         /// </summary>
         public static decimal RoundTo3(decimal no)
         {
-            // Same cancelling factors. With banker's rounding, 1.0005 gives 1.000 and 1.0015 gives
-            // 1.002.
+            // The same factors give at least three decimal places. With banker's rounding, 1.0005
+            // gives 1.000 and 1.0015 gives 1.002.
             return Math.Round(no * 10.000M * 10.000M / 100.000M, 3);
         }
         #endregion
