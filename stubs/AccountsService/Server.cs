@@ -1,4 +1,4 @@
-// Stand-in for the fiscalization service that Accounts.SDK posts to (002_AccountsSDK/src/ApiClient.cs),
+// Stand-in for the fiscalization service that Accounts.SDK posts to (Accounts.SDK/ApiClient.cs),
 // written for this project. It checks each request's key and hash, validates the data with the
 // SDK's own rules, fiscalizes invoices and keeps synced products and cash registers in memory.
 using System;
