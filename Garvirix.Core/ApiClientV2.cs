@@ -193,7 +193,7 @@ namespace Garvirix
                 Method = "SessionUpdate",
                 Data = _session
             };
-            var _ = GetResponse(data);
+            GetResponse(data);
         }
 
         /// <summary>
