@@ -383,9 +383,9 @@ namespace Garvirix
             return JsonSerializer.Deserialize<JsonResponseV2<ClientList>>(response, null).Data;
         }
 
-        public static bool ClientDelete(int userId)
+        public static bool ClientDelete(int clientId)
         {
-            var response = GetResponse(new JsonRequest { Method = "ClientDelete", Data = userId });
+            var response = GetResponse(new JsonRequest { Method = "ClientDelete", Data = clientId });
             return JsonSerializer.Deserialize<JsonResponseV2<bool>>(response, null).Data;
         }
 
@@ -596,15 +596,15 @@ namespace Garvirix
             return JsonSerializer.Deserialize<JsonResponseV2<Expense>>(response, null).Data;
         }
 
-        public static bool ExpenseDelete(int expense)
+        public static bool ExpenseDelete(int expenseId)
         {
-            var response = GetResponse(new JsonRequest { Method = "ExpenseDelete", Data = expense });
+            var response = GetResponse(new JsonRequest { Method = "ExpenseDelete", Data = expenseId });
             return JsonSerializer.Deserialize<JsonResponseV2<bool>>(response, null).Data;
         }
 
-        public static Expense ExpenseGet(int expense)
+        public static Expense ExpenseGet(int expenseId)
         {
-            var response = GetResponse(new JsonRequest { Method = "ExpenseGet", Data = expense });
+            var response = GetResponse(new JsonRequest { Method = "ExpenseGet", Data = expenseId });
             return JsonSerializer.Deserialize<JsonResponseV2<Expense>>(response, null).Data;
         }
 
