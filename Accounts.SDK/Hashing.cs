@@ -11,13 +11,13 @@ public static class Hashing
     {
         using (SHA1 sha1 = SHA1.Create())
         {
-            string text = $"{request.Data.GetHashableData()}|{apiKey}|{apiSecret}";
-            byte[] bytes = Encoding.UTF8.GetBytes(text);
-            byte[] array = sha1.ComputeHash(bytes);
+            string hashInput = $"{request.Data.GetHashableData()}|{apiKey}|{apiSecret}";
+            byte[] bytes = Encoding.UTF8.GetBytes(hashInput);
+            byte[] hash = sha1.ComputeHash(bytes);
 
-            var sb = new StringBuilder(array.Length * 2);
+            var sb = new StringBuilder(hash.Length * 2);
 
-            foreach (byte b in array)
+            foreach (byte b in hash)
             {
                 sb.Append(b.ToString("X2").ToLower());
             }
