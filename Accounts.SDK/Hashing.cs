@@ -22,9 +22,7 @@ public static class Hashing
                 sb.Append(b.ToString("X2").ToLower());
             }
 
-            string calculatedHash = sb.ToString();
-
-            return calculatedHash;
+            return sb.ToString();
         }
     }
 }
