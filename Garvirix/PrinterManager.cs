@@ -284,7 +284,7 @@ namespace Garvirix
 
                 // The printer width option is stored as text in millimetres. If it does not parse,
                 // the exception is caught below and nothing is drawn.
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
+                float widthMM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 // Converts millimetres to drawing units at 96 per inch, then takes off 10 for the
                 // right margin. For example, 80 mm × 96 / 25.4 ≈ 302.4, so the width is ≈ 292.4;
@@ -525,7 +525,7 @@ namespace Garvirix
                 User user = context.User;
                 Table table = context.Table;
 
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
+                float widthMM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 float width = (float)(widthMM * 96 / 25.4) - 10;
 
@@ -731,7 +731,7 @@ namespace Garvirix
                 }
                 else
                 {
-                    printerWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
+                    printerWidth = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
                 }
                 // Only SaleDetailsToPrint is drawn on the ticket. SaleDetailList carries the whole
                 // order.
@@ -899,7 +899,7 @@ namespace Garvirix
                 PrintContext context = new PrintContext
                 {
                     Sale = sale,
-                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit))
+                    PrinterWidth = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit))
                 };
 
                 PrintDocument pdoc = new PrintDocument();
@@ -1023,7 +1023,7 @@ namespace Garvirix
                 Sale sale = context.Sale;
                 SaleDetailList saleDetails = context.SaleDetailList;
 
-                float widthMM = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit));
+                float widthMM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 
                 // No 10-unit margin is taken off here, so centred text and the QR code use the
                 // full paper width: 80 mm gives ≈ 302.4.
@@ -1304,7 +1304,7 @@ namespace Garvirix
                 PrintContext context = new PrintContext
                 {
                     Payment = payment,
-                    PrinterWidth = Convert.ToSingle((string)OptionCache.GetValue(OptionType.GjeresiaPrinterit))
+                    PrinterWidth = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit))
                 };
                 PrintDocument pdoc = new PrintDocument();
 
