@@ -1265,8 +1265,7 @@ namespace Garvirix
                 }
                 else
                 {
-                    string d = Lang._48OreFiskalizimi;
-                    qrCodeData = qrGenerator.CreateQrCode(d, QRCodeGenerator.ECCLevel.L);
+                    qrCodeData = qrGenerator.CreateQrCode(Lang._48OreFiskalizimi, QRCodeGenerator.ECCLevel.L);
                 }
                 using QRCode qrCode = new QRCode(qrCodeData);
 
@@ -1382,9 +1381,9 @@ namespace Garvirix
                 e.Graphics.DrawString(text, font2, Brushes.Black, width - size.Width, line);
                 line += 20;
 
-                string text1 = Lang.Xhiro + "(" + ApiClientV2.Currency.Name + ")";
+                string turnoverLabel = Lang.Xhiro + "(" + ApiClientV2.Currency.Name + ")";
 
-                e.Graphics.DrawString(text1, font1, Brushes.Black, 10, line);
+                e.Graphics.DrawString(turnoverLabel, font1, Brushes.Black, 10, line);
                 text = payment.Amount.ToString("#,##0.00");
                 size = e.Graphics.MeasureString(text, font2);
                 e.Graphics.DrawString(text, font2, Brushes.Black, width - size.Width, line);
