@@ -107,7 +107,7 @@ namespace Garvirix.Forms.Reports
             DateTime dateFrom = (DateTime)cbxDateFrom.EditValue;
             DateTime dateTo = dateFrom.AddDays(1).AddSeconds(-1);
 
-            int userId = 0;
+            int productId = 0;
             // "All" is not a product name, so GetByName is expected to return null for it and the
             // filter stays at 0.
             if (cbxProduct.EditValue != null)
@@ -115,7 +115,7 @@ namespace Garvirix.Forms.Reports
                 Product product = ProductCache.GetByName(cbxProduct.EditValue as String);
                 if (product != null)
                 {
-                    userId = product.ProductId;
+                    productId = product.ProductId;
                 }
             }
             // The window is sent in UTC, so local times are converted here; the product id is sent
@@ -124,7 +124,7 @@ namespace Garvirix.Forms.Reports
             {
                 DateFrom = dateFrom.ToUniversalTime(),
                 DateTo = dateTo.ToUniversalTime(),
-                UserId = userId
+                UserId = productId
             };
 
             List<ProductInventory> productInventories = ApiClientV2.ProductInventoryListGet(searchData);

@@ -131,11 +131,11 @@ namespace Garvirix.Forms.Reports
 				{
 					e.Graphics.PageUnit = GraphicsUnit.Point;
 				}
-				var printerWidthCM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
+				var printerWidthMM = Convert.ToSingle(OptionCache.GetValue(OptionType.GjeresiaPrinterit));
 				// Converts the configured width into print units at 96 per inch and keeps a
 				// 10-unit right margin. For example, 80 gives 96 * 80 / 25.4 ≈ 302.4, minus 10 =
 				// 292.4.
-				var printerWidth = (float)(96f * printerWidthCM / 25.4) - 10;
+				var printerWidth = (float)(96f * printerWidthMM / 25.4) - 10;
 				var doubleHeaderSpacing = (printerWidth - 20) / 4;
 
 				Font productsFont;
@@ -146,7 +146,7 @@ namespace Garvirix.Forms.Reports
 
 				// Widths above 60 get the larger font set. Narrower rolls use smaller fonts so
 				// lines still fit.
-				if (printerWidthCM > 60)
+				if (printerWidthMM > 60)
 				{
 					productsFont = new Font("Tahoma", 10, FontStyle.Regular, GraphicsUnit.Point);
 					headerFont = new Font("Tahoma", 9, FontStyle.Bold, GraphicsUnit.Point);
@@ -252,8 +252,8 @@ namespace Garvirix.Forms.Reports
 				else
 				{
 					pos += 15;
-					string text2 = Lang.User;
-					e.Graphics.DrawString(text2, productsFont, Brushes.Black, 10, pos);
+					text = Lang.User;
+					e.Graphics.DrawString(text, productsFont, Brushes.Black, 10, pos);
 					// Reads the first row's username, so Coll must hold at least one row. The
 					// print button only starts printing when the grid has rows.
 					e.Graphics.DrawString(this.Coll[0].Username, headerFont, Brushes.Black, 80, pos);

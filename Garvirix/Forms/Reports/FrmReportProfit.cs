@@ -77,12 +77,12 @@ public partial class FrmReportProfit : RibbonForm
         var to = (DateTime)cbxTo.EditValue;
         // The picked times are local and are sent as UTC.
         var sd = new Domain.SearchData { DateFrom = from.ToUniversalTime(), DateTo = to.ToUniversalTime() };
-        var v = ApiClientV2.ReportListProfit(sd);
+        var reports = ApiClientV2.ReportListProfit(sd);
         // A null result leaves the previously shown rows in the grid.
-        if (v != null)
+        if (reports != null)
         {
             // Profit is sale minus cost minus expense, e.g. 1000 - 600 - 150 = 250.
-            foreach (var it in v)
+            foreach (var it in reports)
             {
                 // Reuse the "Amount" field for ExpenseAmount
                 dt.Rows.Add(it.SaleAmount, it.Cost, it.Amount, it.SaleAmount - it.Cost - it.Amount);
