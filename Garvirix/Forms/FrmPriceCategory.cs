@@ -101,8 +101,7 @@ public class FrmPriceCategory : RibbonForm
         gridView1.ClearSelection();
         for (int i = 0; i < gridView1.DataRowCount; i++)
         {
-            int num = (int)gridView1.GetRowCellValue(i, "PriceListIdd");
-            if (num == priceListId)
+            if ((int)gridView1.GetRowCellValue(i, "PriceListIdd") == priceListId)
             {
                 gridView1.FocusedRowHandle = i;
                 // _priceListId changes only when a row with that id is found. Otherwise it keeps
@@ -284,12 +283,12 @@ public class FrmPriceCategory : RibbonForm
         if (e.KeyCode == Keys.Return)
         {
             int[] selectedRows = gridView1.GetSelectedRows();
-            foreach (int num in selectedRows)
+            foreach (int rowHandle in selectedRows)
             {
                 // Enter moves focus one row down and stays put on the last row.
-                if (num + 1 < gridView1.DataRowCount)
+                if (rowHandle + 1 < gridView1.DataRowCount)
                 {
-                    gridView1.FocusedRowHandle = num + 1;
+                    gridView1.FocusedRowHandle = rowHandle + 1;
                 }
             }
         }
@@ -300,11 +299,11 @@ public class FrmPriceCategory : RibbonForm
         if (e.KeyCode == Keys.Return)
         {
             int[] selectedRows = gridView2.GetSelectedRows();
-            foreach (int num in selectedRows)
+            foreach (int rowHandle in selectedRows)
             {
-                if (num + 1 < gridView2.DataRowCount)
+                if (rowHandle + 1 < gridView2.DataRowCount)
                 {
-                    gridView2.FocusedRowHandle = num + 1;
+                    gridView2.FocusedRowHandle = rowHandle + 1;
                 }
             }
         }
@@ -313,9 +312,9 @@ public class FrmPriceCategory : RibbonForm
     private void GridView2_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
     {
         int[] selectedRows = gridView2.GetSelectedRows();
-        foreach (int num in selectedRows)
+        foreach (int rowHandle in selectedRows)
         {
-            DataRow row = ((DataRowView)gridView2.GetRow(num)).Row;
+            DataRow row = ((DataRowView)gridView2.GetRow(rowHandle)).Row;
             // A cleared cell holds no price, so nothing is saved for it.
             if (row["NewPrice"] == DBNull.Value)
             {
@@ -331,9 +330,9 @@ public class FrmPriceCategory : RibbonForm
             });
             // After a save, focus moves to the next row so prices can be typed down the list. The
             // last row keeps focus.
-            if (num + 1 < gridView2.DataRowCount)
+            if (rowHandle + 1 < gridView2.DataRowCount)
             {
-                gridView2.FocusedRowHandle = num + 1;
+                gridView2.FocusedRowHandle = rowHandle + 1;
             }
         }
     }
