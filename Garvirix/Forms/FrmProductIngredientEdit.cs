@@ -42,8 +42,8 @@ namespace Garvirix.Forms
         private bool ValidateData()
         {
             // The placeholder item carries value 0, so 0 means no ingredient has been chosen.
-            var RawMaterialID = cbxPerberes.GetDevComboBoxItemEdit().AsInt();
-            if (cbxPerberes.EditValue == null || RawMaterialID == 0)
+            var rawMaterialId = cbxPerberes.GetDevComboBoxItemEdit().AsInt();
+            if (cbxPerberes.EditValue == null || rawMaterialId == 0)
             {
                 Program.ShowWarning(Lang.ZgjidhPerberesin);
                 // Resetting DialogResult keeps a modal dialog open when validation fails,
@@ -71,8 +71,8 @@ namespace Garvirix.Forms
 
             // Placeholder entry with value 0. ValidateData rejects it, so a real ingredient must
             // be picked.
-            DevComboBoxItem rGroup = new(Lang.ZgjidhPerberesin, 0);
-            cbxPerberes.Properties.Items.Add(rGroup);
+            DevComboBoxItem placeholder = new(Lang.ZgjidhPerberesin, 0);
+            cbxPerberes.Properties.Items.Add(placeholder);
 
             foreach (Product raw in ApiClientV2.ProductListGet())
             {
@@ -80,7 +80,7 @@ namespace Garvirix.Forms
                 cbxPerberes.Properties.Items.Add(newItem);
             }
 
-            cbxPerberes.SelectedItem = rGroup;
+            cbxPerberes.SelectedItem = placeholder;
         }
 
         private void BtnAdd_Click(object sender, System.EventArgs e)
