@@ -807,7 +807,7 @@ namespace Garvirix.Forms
         protected override bool ProcessDialogKey(Keys keyData)
         {
             // Escape closes the form only when no modifier key is held.
-            if (Control.ModifierKeys == 0 && keyData == Keys.Escape)
+            if (Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
             {
                 Close();
                 return true;
