@@ -92,14 +92,14 @@ namespace Garvirix.Forms
             try
             {
                 // Ruaj Layout origjinale
-                string file1 = Program.GetSettingsFile(_gxOriginalLayout);
-                gridView1.SaveLayoutToXml(file1);
+                string originalLayoutFile = Program.GetSettingsFile(_gxOriginalLayout);
+                gridView1.SaveLayoutToXml(originalLayoutFile);
 
                 // Nese ekziston layout e ruajtur
-                string file2 = Program.GetSettingsFile(_gxLayout);
-                if (File.Exists(file2))
+                string layoutFile = Program.GetSettingsFile(_gxLayout);
+                if (File.Exists(layoutFile))
                 {
-                    gridView1.RestoreLayoutFromXml(file2);
+                    gridView1.RestoreLayoutFromXml(layoutFile);
                 }
             }
             catch
@@ -138,13 +138,13 @@ namespace Garvirix.Forms
                 {
                     // A category id of 0 stands for the All item added in FillCategories, so no
                     // filtering is done. Any other id keeps only the products in that category.
-                    int caid = cbxKategoria.GetDevComboBoxItem().AsInt();
+                    int categoryId = cbxKategoria.GetDevComboBoxItem().AsInt();
 
-                    if (caid > 0)
+                    if (categoryId > 0)
                     {
                         // RemoveAll changes the list returned by ProductListGet. If that list is a
                         // shared cached instance, other readers will also see only this category.
-                        _productsList.RemoveAll(x => x.CategoryId != caid);
+                        _productsList.RemoveAll(x => x.CategoryId != categoryId);
                     }
 
                     foreach (Product r in _productsList)
@@ -326,16 +326,16 @@ namespace Garvirix.Forms
 
         private void BtnExport_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SaveFileDialog saveFile1 = new SaveFileDialog();
-            saveFile1.Filter = "Excel Format|*.xlsx";
-            saveFile1.FileName = Lang.Produktet;
-            saveFile1.Title = Lang.EksportoProduktet;
+            SaveFileDialog saveFile = new SaveFileDialog();
+            saveFile.Filter = "Excel Format|*.xlsx";
+            saveFile.FileName = Lang.Produktet;
+            saveFile.Title = Lang.EksportoProduktet;
 
-            DialogResult result = saveFile1.ShowDialog();
+            DialogResult result = saveFile.ShowDialog();
 
-            if (result == DialogResult.OK && saveFile1.FileName != "")
+            if (result == DialogResult.OK && saveFile.FileName != "")
             {
-                gridControl1.ExportToXlsx(saveFile1.FileName);
+                gridControl1.ExportToXlsx(saveFile.FileName);
             }
         }
 
@@ -398,12 +398,12 @@ namespace Garvirix.Forms
 
                         // When the input cannot be parsed as a decimal, including when the box is
                         // cancelled, the stock update is skipped.
-                        if (!decimal.TryParse(InputBox.Show(Lang.VendosGjendjen + product.Name + "':"), out decimal s))
+                        if (!decimal.TryParse(InputBox.Show(Lang.VendosGjendjen + product.Name + "':"), out decimal stock))
                         {
                             continue;
                         }
 
-                        product.Stock = s;
+                        product.Stock = stock;
 
                         product = ApiClientV2.ProductUpdateStock(product);
                         // Only the grid cell is updated when the server accepts the change, which
@@ -412,7 +412,7 @@ namespace Garvirix.Forms
                         if (product != null)
                         {
                             dataRow.BeginEdit();
-                            dataRow["Stock"] = s;
+                            dataRow["Stock"] = stock;
                             dataRow.EndEdit();
                         }
                     }
@@ -432,16 +432,16 @@ namespace Garvirix.Forms
         {
             try
             {
-                SaveFileDialog saveFile2 = new SaveFileDialog();
-                saveFile2.Filter = "Excel Format|*.xlsx";
+                SaveFileDialog saveFile = new SaveFileDialog();
+                saveFile.Filter = "Excel Format|*.xlsx";
                 // The default file name ends with today's date and the extension, for example
                 // Produktet05.03.2024.xlsx when Lang.Produktet holds Produktet; without it the
                 // dotted date would pass for the extension.
-                saveFile2.FileName = $"{Lang.Produktet}{DateTime.Now.Date:dd.MM.yyyy}.xlsx";
-                saveFile2.Title = Lang.EksportoProduktet;
-                DialogResult result = saveFile2.ShowDialog();
+                saveFile.FileName = $"{Lang.Produktet}{DateTime.Now.Date:dd.MM.yyyy}.xlsx";
+                saveFile.Title = Lang.EksportoProduktet;
+                DialogResult result = saveFile.ShowDialog();
 
-                if (result == DialogResult.OK && saveFile2.FileName != "")
+                if (result == DialogResult.OK && saveFile.FileName != "")
                 {
                     // This exports the full product list from the API, ignoring the category
                     // filter and the grid's own sorting or grouping.
@@ -519,7 +519,7 @@ namespace Garvirix.Forms
                         }
 
                         // Ruaj Excel Workbook
-                        wb.SaveAs(saveFile2.FileName);
+                        wb.SaveAs(saveFile.FileName);
                     }
                 }
             }
@@ -572,11 +572,11 @@ namespace Garvirix.Forms
 
 
                         // Kontrollo mos ka ne excel ndonje gabim apo fushe te zbrazeta
-                        var j = 0;
-                        var k = 0;
+                        var newCount = 0;
+                        var existingCount = 0;
                         var _error = new List<string>();
                         var _sucess = new List<string>();
-                        var msgSucess = "";
+                        var message = "";
 
                         foreach (var prod in _productItems)
                         {
@@ -622,12 +622,12 @@ namespace Garvirix.Forms
                             Cursor.Current = Cursors.Default;
                             foreach (var err in _error)
                             {
-                                msgSucess = msgSucess + err;
+                                message = message + err;
                             }
 
                             SplashScreenManager.CloseForm();
 
-                            FrmMessageBox.Show(Lang.ImportProduktet, msgSucess + Environment.NewLine + Environment.NewLine + Lang.NotImportProduct + Environment.NewLine + Lang.PlotesoniFushat);
+                            FrmMessageBox.Show(Lang.ImportProduktet, message + Environment.NewLine + Environment.NewLine + Lang.NotImportProduct + Environment.NewLine + Lang.PlotesoniFushat);
 
                             return; //kjo s'lejon ruajtjen nese ka ndonje gabim
                         }
@@ -645,22 +645,22 @@ namespace Garvirix.Forms
                             // match is reactivated and its price, stock and category from the file
                             // are not applied. A live match is counted as existing and left
                             // unchanged.
-                            var _product = ApiClientV2.ProductGetDeletedUndeletedByName(prod.Produkti);
-                            if (_product.Name != null && _product.Deleted is true)
+                            var existing = ApiClientV2.ProductGetDeletedUndeletedByName(prod.Produkti);
+                            if (existing.Name != null && existing.Deleted is true)
                             {
-                                ApiClientV2.ProductActivate(_product.ProductId);
+                                ApiClientV2.ProductActivate(existing.ProductId);
 
                                 _sucess.Add(Environment.NewLine + "- " + Lang.Aktivizuar + "  \t" + prod.Nr + ". " + prod.Produkti);
-                                // j counts both reactivated and newly created products, while k
-                                // counts products that already existed. Both totals appear in the
-                                // final summary.
-                                j++; //sa produkte te reja jane ruajtur me sukses
+                                // newCount counts both reactivated and newly created products,
+                                // while existingCount counts products that already existed. Both
+                                // totals appear in the final summary.
+                                newCount++; //sa produkte te reja jane ruajtur me sukses
                                 continue;
                             }
-                            else if (_product.Name != null && _product.Deleted is false)
+                            else if (existing.Name != null && existing.Deleted is false)
                             {
                                 _sucess.Add(Environment.NewLine + "- " + Lang.Ekziston + " \t" + prod.Nr + ". " + prod.Produkti);
-                                k++; //sa produkte ekzistojne me pare
+                                existingCount++; //sa produkte ekzistojne me pare
                                 continue;
                             }
                             else
@@ -690,10 +690,10 @@ namespace Garvirix.Forms
                                     }
                                 }
 
-                                var findVal = UnitCache.GetByName(prod.Njesia);
-                                if (findVal != null)
+                                var findUnit = UnitCache.GetByName(prod.Njesia);
+                                if (findUnit != null)
                                 {
-                                    p.UnitId = findVal.UnitId;
+                                    p.UnitId = findUnit.UnitId;
                                 }
                                 else
                                 {
@@ -749,21 +749,21 @@ namespace Garvirix.Forms
                                 ProductCache.Reset();
 
                                 _sucess.Add(Environment.NewLine + "- " + Lang.Krijuar + "  \t" + prod.Nr + ". " + prod.Produkti);
-                                j++; //sa produkte te reja jane ruajtur me sukses
+                                newCount++; //sa produkte te reja jane ruajtur me sukses
                             }
                         }
 
-                        // The success text is appended to msgSucess. This string is only filled
+                        // The success text is appended to message. This string is only filled
                         // with errors on the path that has already returned, so here it holds only
                         // the success lines.
                         if (_sucess.Count > 0)
                         {
                             foreach (var suc in _sucess)
                             {
-                                msgSucess = msgSucess + suc;
+                                message = message + suc;
                             }
 
-                            FrmMessageBox.Show(Lang.ImportProduktet, msgSucess + Environment.NewLine + Environment.NewLine + j + Lang.NewProducts + Environment.NewLine + k + Lang.ExistProducts + Environment.NewLine + Lang.SuccessImport);
+                            FrmMessageBox.Show(Lang.ImportProduktet, message + Environment.NewLine + Environment.NewLine + newCount + Lang.NewProducts + Environment.NewLine + existingCount + Lang.ExistProducts + Environment.NewLine + Lang.SuccessImport);
                         }
 
                         Cursor.Current = Cursors.Default;
@@ -825,10 +825,10 @@ namespace Garvirix.Forms
         private void ResetFormat_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Restauro layout origjinale te grid-it
-            string file1 = Program.GetSettingsFile(_gxOriginalLayout);
+            string originalLayoutFile = Program.GetSettingsFile(_gxOriginalLayout);
             // The original layout is restored and then saved over the user layout, so the reset
             // also carries over to the next time the form opens.
-            gridView1.RestoreLayoutFromXml(file1);
+            gridView1.RestoreLayoutFromXml(originalLayoutFile);
 
             SaveFormat_ItemClick(null, null);
         }
