@@ -523,7 +523,7 @@ namespace Garvirix.Forms {
 
         private void BtnConfig_ItemClick(
     object sender, ItemClickEventArgs e) {
-            ((Form)new FrmConfigurations()).ShowDialog();
+            new FrmConfigurations().ShowDialog();
         }
 
         private void BtnPOSI_ItemClick(object sender, ItemClickEventArgs e) {
