@@ -217,9 +217,9 @@ namespace Garvirix.Forms
             // opening another table.
             foreach (Form f in Application.OpenForms)
             {
-                if (f is FrmOrder Order)
+                if (f is FrmOrder frmOrder)
                 {
-                    Order.BringToFront();
+                    frmOrder.BringToFront();
                     openOrder = false;
                 }
             }
