@@ -95,12 +95,12 @@ public partial class FrmConfigurations : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        bool partialServiceEnabled = chbxPrintimiQendror.Checked;
+        bool printManagerEnabled = chbxPrintimiQendror.Checked;
         // This option is stored only in local settings, not in the server list below. It and the
         // printer manager start or stop are applied before the server update, so they take effect
         // even if that call later throws.
-        Program.Settings.Set("PrintManager", partialServiceEnabled ? "1" : "0", false);
-        if (partialServiceEnabled)
+        Program.Settings.Set("PrintManager", printManagerEnabled ? "1" : "0", false);
+        if (printManagerEnabled)
         {
             // The printer manager is started or stopped on every save, even when the box was not
             // changed.
