@@ -295,9 +295,9 @@ namespace Garvirix.Forms
             dt.Columns.Add("Price", typeof(decimal));
             dt.Columns.Add("TotalValue", typeof(decimal));
             dt.Columns.Add("Notes", typeof(string));
-            foreach (var i in _items)
+            foreach (var item in _items)
             {
-                dt.Rows.Add(i.ProductId, i.Product, i.Quantity, i.Price, i.TotalValue, i.Notes);
+                dt.Rows.Add(item.ProductId, item.Product, item.Quantity, item.Price, item.TotalValue, item.Notes);
             }
             gridControl1.DataSource = dt;
 
@@ -451,18 +451,18 @@ namespace Garvirix.Forms
             }
             var lines = new SaleDetailList();
             lines.AddRange(_removed);
-            foreach (var i in _items)
+            foreach (var item in _items)
             {
                 lines.Add(new SaleDetail
                 {
-                    SaleDetailId = _sent.TryGetValue(i, out var line) ? line.SaleDetailId : 0,
-                    ProductId = i.ProductId,
-                    Product = i.Product,
-                    Barcode = i.Barcode,
-                    Quantity = i.Quantity,
-                    Price = i.Price,
-                    VAT = i.VAT,
-                    Notes = i.Notes
+                    SaleDetailId = _sent.TryGetValue(item, out var line) ? line.SaleDetailId : 0,
+                    ProductId = item.ProductId,
+                    Product = item.Product,
+                    Barcode = item.Barcode,
+                    Quantity = item.Quantity,
+                    Price = item.Price,
+                    VAT = item.VAT,
+                    Notes = item.Notes
                 });
             }
             try
