@@ -123,13 +123,13 @@ namespace Accounts.SDK
         /// </summary>
         private static string GenerateIICSignature(Invoice invoice)
         {
-            string signature = $"{_config.NIPT}|{invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture)}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
+            string textToSign = $"{_config.NIPT}|{invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture)}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
                 $"{invoice.TCRCode}|{_config.SoftCode}|{string.Format(CultureInfo.InvariantCulture, "{0:0.00}", invoice.TotalAmount)}";
 
 
             try
             {
-                byte[] data = Encoding.ASCII.GetBytes(signature);
+                byte[] data = Encoding.ASCII.GetBytes(textToSign);
 
                 // Signs with RSA over SHA-256 using PKCS#1 v1.5 padding. The hex string is twice
                 // the key size in bytes, so a 2048-bit key gives 512 characters.
@@ -156,16 +156,16 @@ namespace Accounts.SDK
         /// creation time is converted to local time and formatted with the configured DateFormat,
         /// and the price always has two decimals, both in the invariant culture.
         /// </summary>
-        private static string GenerateQrCodeUrl(Invoice tcrRequest)
+        private static string GenerateQrCodeUrl(Invoice invoice)
         {
-            string qrCodeUrlParams = "?iic=" + tcrRequest.NSLF +
+            string qrCodeUrlParams = "?iic=" + invoice.NSLF +
                                   "&tin=" + _config.NIPT +
-                                  "&crtd=" + tcrRequest.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture) +
-                                  string.Format("&ord={0}", tcrRequest.BillNo) +
+                                  "&crtd=" + invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture) +
+                                  string.Format("&ord={0}", invoice.BillNo) +
                                   "&bu=" + _config.BusinessUnitCode +
-                                  "&cr=" + tcrRequest.TCRCode +
+                                  "&cr=" + invoice.TCRCode +
                                   "&sw=" + _config.SoftCode +
-                                  string.Format(CultureInfo.InvariantCulture, "&prc={0:0.00}", tcrRequest.TotalAmount);
+                                  string.Format(CultureInfo.InvariantCulture, "&prc={0:0.00}", invoice.TotalAmount);
 
 
             return qrCodeUrlParams;
@@ -195,8 +195,8 @@ namespace Accounts.SDK
                 {
                     return null;
                 }
-                string signature = GenerateIIC(signedData);
-                invoice.NSLF = signature;
+                string iic = GenerateIIC(signedData);
+                invoice.NSLF = iic;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
                 // Queued under the local id. Calling again with the same id replaces the queued
@@ -739,8 +739,8 @@ namespace Accounts.SDK
                 {
                     return null;
                 }
-                string signature = GenerateIIC(signedData);
-                invoice.NSLF = signature;
+                string iic = GenerateIIC(signedData);
+                invoice.NSLF = iic;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
                 offlineInvoices[localInvoiceId] = invoice;
