@@ -489,7 +489,7 @@ namespace Accounts.SDK
                     // Names are cut to 20 characters so they fit beside nothing else on their own
                     // line. A null ProductName would throw here and stop the rest of the page.
                     string productName = item.ProductName.Length > 20 ? item.ProductName.Substring(0, 20) : item.ProductName;
-                    e.Graphics.DrawString(Convert.ToString(productName), fontTahoma10B, Brushes.Black, 10, y);
+                    e.Graphics.DrawString(productName, fontTahoma10B, Brushes.Black, 10, y);
                     y += 15;
 
                     var sizeQ = e.Graphics.MeasureString(item.Quantity.ToString("#,##0.##"), fontTahoma10);
