@@ -363,17 +363,14 @@ namespace Accounts.SDK
                 // 75 mm gives 96 × 75 / 25.4 ≈ 283.5. All right-aligned text is placed against
                 // this width.
                 float printableWidth = (float)((96 * s_printerWidthMm) / 25.4);
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (s_printerWidthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -381,7 +378,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
@@ -639,17 +635,14 @@ namespace Accounts.SDK
                 // Uses 15 pixels less than the receipt width, so 75 mm gives about 268.5. This
                 // keeps right-aligned quantities away from the paper edge.
                 float printableWidth = (float)((96 * s_printerWidthMm) / 25.4) - 15;
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (s_printerWidthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -657,7 +650,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
@@ -773,17 +765,14 @@ namespace Accounts.SDK
                 // wide-paper branches below are therefore always taken.
                 float widthMm = 80;
                 float printableWidth = (float)((96 * widthMm) / 25.4) - 15;
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (widthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -791,7 +780,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
