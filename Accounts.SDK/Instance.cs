@@ -123,13 +123,13 @@ namespace Accounts.SDK
         /// </summary>
         private static string GenerateIICSignature(Invoice invoice)
         {
-            string signature = $"{_config.NIPT}|{invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture)}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
+            string textToSign = $"{_config.NIPT}|{invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture)}|{invoice.BillNo}|{_config.BusinessUnitCode}|" +
                 $"{invoice.TCRCode}|{_config.SoftCode}|{string.Format(CultureInfo.InvariantCulture, "{0:0.00}", invoice.TotalAmount)}";
 
 
             try
             {
-                byte[] data = Encoding.ASCII.GetBytes(signature);
+                byte[] data = Encoding.ASCII.GetBytes(textToSign);
 
                 // Signs with RSA over SHA-256 using PKCS#1 v1.5 padding. The hex string is twice
                 // the key size in bytes, so a 2048-bit key gives 512 characters.
@@ -156,16 +156,16 @@ namespace Accounts.SDK
         /// creation time is converted to local time and formatted with the configured DateFormat,
         /// and the price always has two decimals, both in the invariant culture.
         /// </summary>
-        private static string GenerateQrCodeUrl(Invoice tcrRequest)
+        private static string GenerateQrCodeUrl(Invoice invoice)
         {
-            string qrCodeUrlParams = "?iic=" + tcrRequest.NSLF +
+            string qrCodeUrlParams = "?iic=" + invoice.NSLF +
                                   "&tin=" + _config.NIPT +
-                                  "&crtd=" + tcrRequest.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture) +
-                                  string.Format("&ord={0}", tcrRequest.BillNo) +
+                                  "&crtd=" + invoice.CreatedOn.ToLocalTime().ToString(_config.DateFormat, CultureInfo.InvariantCulture) +
+                                  string.Format("&ord={0}", invoice.BillNo) +
                                   "&bu=" + _config.BusinessUnitCode +
-                                  "&cr=" + tcrRequest.TCRCode +
+                                  "&cr=" + invoice.TCRCode +
                                   "&sw=" + _config.SoftCode +
-                                  string.Format(CultureInfo.InvariantCulture, "&prc={0:0.00}", tcrRequest.TotalAmount);
+                                  string.Format(CultureInfo.InvariantCulture, "&prc={0:0.00}", invoice.TotalAmount);
 
 
             return qrCodeUrlParams;
@@ -195,8 +195,8 @@ namespace Accounts.SDK
                 {
                     return null;
                 }
-                string signature = GenerateIIC(signedData);
-                invoice.NSLF = signature;
+                string iic = GenerateIIC(signedData);
+                invoice.NSLF = iic;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
                 // Queued under the local id. Calling again with the same id replaces the queued
@@ -363,17 +363,14 @@ namespace Accounts.SDK
                 // 75 mm gives 96 × 75 / 25.4 ≈ 283.5. All right-aligned text is placed against
                 // this width.
                 float printableWidth = (float)((96 * s_printerWidthMm) / 25.4);
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (s_printerWidthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -381,7 +378,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
@@ -489,7 +485,7 @@ namespace Accounts.SDK
                     // Names are cut to 20 characters so they fit beside nothing else on their own
                     // line. A null ProductName would throw here and stop the rest of the page.
                     string productName = item.ProductName.Length > 20 ? item.ProductName.Substring(0, 20) : item.ProductName;
-                    e.Graphics.DrawString(Convert.ToString(productName), fontTahoma10B, Brushes.Black, 10, y);
+                    e.Graphics.DrawString(productName, fontTahoma10B, Brushes.Black, 10, y);
                     y += 15;
 
                     var sizeQ = e.Graphics.MeasureString(item.Quantity.ToString("#,##0.##"), fontTahoma10);
@@ -639,17 +635,14 @@ namespace Accounts.SDK
                 // Uses 15 pixels less than the receipt width, so 75 mm gives about 268.5. This
                 // keeps right-aligned quantities away from the paper edge.
                 float printableWidth = (float)((96 * s_printerWidthMm) / 25.4) - 15;
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (s_printerWidthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -657,7 +650,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
@@ -739,8 +731,8 @@ namespace Accounts.SDK
                 {
                     return null;
                 }
-                string signature = GenerateIIC(signedData);
-                invoice.NSLF = signature;
+                string iic = GenerateIIC(signedData);
+                invoice.NSLF = iic;
                 invoice.QrCodeUrl = _config.InvoiceCheckUrl + GenerateQrCodeUrl(invoice);
                 _invoiceToPrint = invoice;
                 offlineInvoices[localInvoiceId] = invoice;
@@ -773,17 +765,14 @@ namespace Accounts.SDK
                 // wide-paper branches below are therefore always taken.
                 float widthMm = 80;
                 float printableWidth = (float)((96 * widthMm) / 25.4) - 15;
-                float size = (printableWidth - 10) / 6;
 
                 Font fontTahoma10 = null;
-                Font fontTahoma7 = null;
                 Font fontTahoma10B;
                 Font fontTahoma14;
                 Font fontTahoma8;
                 if (widthMm > 60)
                 {
                     fontTahoma10 = new Font("Tahoma", 10F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 10F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 14F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
@@ -791,7 +780,6 @@ namespace Accounts.SDK
                 else
                 {
                     fontTahoma10 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
-                    fontTahoma7 = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma10B = new Font("Tahoma", 8F, FontStyle.Bold, GraphicsUnit.Point);
                     fontTahoma14 = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point);
                     fontTahoma8 = new Font("Tahoma", 7F, FontStyle.Regular, GraphicsUnit.Point);
