@@ -56,11 +56,10 @@ namespace Garvirix.Forms
             {
                 Height = Program.MaxHeight;
             }
-            // The form opens on today's interval. Item1 goes to the "from" editor and Item2 to the
-            // "to" editor.
-            var date = Program.GetDayInterval(DateTime.Today);
-            dtFrom.EditValue = date.Item1;
-            dtTo.EditValue = date.Item2;
+            // The form opens on today's interval.
+            var interval = Program.GetDayInterval(DateTime.Today);
+            dtFrom.EditValue = interval.from;
+            dtTo.EditValue = interval.to;
             Utils_OnGridViewFontSizeChanged();
             Program.OnGridViewFontSizeChanged += new FontSizeEventHandler(Utils_OnGridViewFontSizeChanged);
             // Only waiters lose the ability to edit quantities. Even when the column is editable,
