@@ -188,13 +188,13 @@ namespace Garvirix.Forms
         }
 
         /// <summary>
-        /// Rebuilds the status combo. "All" carries byte 0, so the filter sends (SaleStatus)0 when
+        /// Rebuilds the status combo. "All" carries byte 0, so the filter sends SaleStatus.None when
         /// no specific status is chosen. The other items carry the byte value of their SaleStatus.
         /// </summary>
         private void FillStatus()
         {
             CbxStatusRepo.Items.Clear();
-            var allItem = new DevComboBoxItem(Lang.All, (byte)0);
+            var allItem = new DevComboBoxItem(Lang.All, (byte)SaleStatus.None);
             CbxStatusRepo.Items.Add(allItem);
 
             CbxStatus.EditValue = allItem;
