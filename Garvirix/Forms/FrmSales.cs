@@ -350,10 +350,10 @@ namespace Garvirix.Forms
         {
             foreach (var index in gridView1.GetSelectedRows())
             {
-                var dataRowView = gridView1.GetDataRow(index);
-                if (dataRowView != null)
+                var dataRow = gridView1.GetDataRow(index);
+                if (dataRow != null)
                 {
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     if (saleId > 0)
                     {
                         FillSaleDetails(saleId);
@@ -446,12 +446,12 @@ namespace Garvirix.Forms
                 foreach (var index in gridView1.GetSelectedRows())
                 {
                     // A group row has no data row and no sale to delete.
-                    var dataRowView = gridView1.GetDataRow(index);
-                    if (dataRowView == null)
+                    var dataRow = gridView1.GetDataRow(index);
+                    if (dataRow == null)
                     {
                         continue;
                     }
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     var result = ApiClientV2.SaleGet(saleId);
                     if (saleId > 0)
                     {
@@ -623,15 +623,15 @@ namespace Garvirix.Forms
             {
                 if (e.Column == CSasia)
                 {
-                    var dataRowView = gridView2.GetDataRow(e.RowHandle);
-                    if (dataRowView == null)
+                    var dataRow = gridView2.GetDataRow(e.RowHandle);
+                    if (dataRow == null)
                     {
                         return;
                     }
 
-                    var qty = (decimal)dataRowView["Quantity"];
-                    saleId = (long)dataRowView["SaleIdD"];
-                    var saleDetailId = (long)dataRowView["SaleDetails"];
+                    var qty = (decimal)dataRow["Quantity"];
+                    saleId = (long)dataRow["SaleIdD"];
+                    var saleDetailId = (long)dataRow["SaleDetails"];
 
                     var sale = ApiClientV2.SaleGet(saleId);
 
@@ -770,10 +770,10 @@ namespace Garvirix.Forms
             {
                 foreach (var index in gridView1.GetSelectedRows())
                 {
-                    var dataRowView = gridView1.GetDataRow(index);
-                    if (dataRowView != null)
+                    var dataRow = gridView1.GetDataRow(index);
+                    if (dataRow != null)
                     {
-                        var saleId = (long)dataRowView["SaleId"];
+                        var saleId = (long)dataRow["SaleId"];
                         if (saleId > 0)
                         {
                             var sale = ApiClientV2.SaleGet(saleId);
@@ -821,10 +821,10 @@ namespace Garvirix.Forms
         {
             foreach (var index in gridView1.GetSelectedRows())
             {
-                var dataRowView = gridView1.GetDataRow(index);
-                if (dataRowView != null)
+                var dataRow = gridView1.GetDataRow(index);
+                if (dataRow != null)
                 {
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     if (saleId > 0)
                     {
                         if (DevExpress.XtraEditors.XtraMessageBox.Show(Lang.DeleteSales, Lang.FshirjeShitje, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
