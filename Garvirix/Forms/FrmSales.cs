@@ -170,11 +170,11 @@ namespace Garvirix.Forms
             {
                 foreach (var user in userList)
                 {
-                    allItem = new DevComboBoxItem(user.Username, user.UserId);
-                    cbxShitesRepo.Items.Add(allItem);
+                    var userItem = new DevComboBoxItem(user.Username, user.UserId);
+                    cbxShitesRepo.Items.Add(userItem);
                     if (user.UserId == userID)
                     {
-                        defaultItem = allItem;
+                        defaultItem = userItem;
                     }
                 }
             }
