@@ -44,7 +44,7 @@ namespace Garvirix.Forms
         /// Order matters here. The filters and the user combo must be filled before FillSales reads
         /// them, and the layouts are restored last, once the grids have data.
         /// </summary>
-        private void FrmSalesNew_Load(object sender, EventArgs e)
+        private void FrmSales_Load(object sender, EventArgs e)
         {
             Localizations.LocalizationHelper.ApplyLanguage(this);
             Text = Lang.Shitjet;
@@ -1773,7 +1773,7 @@ namespace Garvirix.Forms
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Shitjet";
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            Load += new System.EventHandler(FrmSalesNew_Load);
+            Load += new System.EventHandler(FrmSales_Load);
             ((System.ComponentModel.ISupportInitialize)ribbon).EndInit();
             ((System.ComponentModel.ISupportInitialize)dtFromRepo.CalendarTimeProperties).EndInit();
             ((System.ComponentModel.ISupportInitialize)dtFromRepo).EndInit();

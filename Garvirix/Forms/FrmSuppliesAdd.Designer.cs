@@ -362,7 +362,7 @@ namespace Garvirix.Forms
             this.Name = "FrmSuppliesAdd";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Furnizim i ri";
-            this.Load += new System.EventHandler(this.XtraForm1_Load);
+            this.Load += new System.EventHandler(this.FrmSuppliesAdd_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).EndInit();

@@ -32,7 +32,7 @@ namespace Garvirix.Forms
             InitializeComponent();
         }
 
-        private void XtraForm1_Load(object sender, System.EventArgs e)
+        private void FrmSuppliesAdd_Load(object sender, System.EventArgs e)
         {
             Localizations.LocalizationHelper.ApplyLanguage(this);
             Text = Localizations.Lang.Furnizim_i_ri;
