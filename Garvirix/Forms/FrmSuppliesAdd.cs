@@ -81,9 +81,9 @@ namespace Garvirix.Forms
                     // warns and closes itself during load.
                     if (_products.Count > 0)
                     {
-                        foreach (var r in _products)
+                        foreach (var product in _products)
                         {
-                            dt.Rows.Add(r.ProductId, r.Name, r.Category);
+                            dt.Rows.Add(product.ProductId, product.Name, product.Category);
                         }
                         gridControl1.DataSource = dt;
                         return true;
@@ -145,9 +145,9 @@ namespace Garvirix.Forms
             dt.Columns.Add("TotalValue", typeof(decimal));
             dt.Columns.Add("VAT", typeof(decimal));
 
-            foreach (var i in _toSupplie)
+            foreach (var item in _toSupplie)
             {
-                dt.Rows.Add(i.ProductId, i.Product, i.Barcode, i.Unit, i.Price, i.Quantity, i.TotalValue, i.VAT);
+                dt.Rows.Add(item.ProductId, item.Product, item.Barcode, item.Unit, item.Price, item.Quantity, item.TotalValue, item.VAT);
             }
             gridControl2.DataSource = dt;
             // After a cell edit, the caller passes the edited row's index so focus moves to the
@@ -349,7 +349,7 @@ namespace Garvirix.Forms
                     var dr = gridView2.GetDataRow(i);
                     productId = (int)dr["ProductId"];
 
-                    var m = _toSupplie.FirstOrDefault(x => x.ProductId == (int)dr["ProductId"]);
+                    var item = _toSupplie.FirstOrDefault(x => x.ProductId == (int)dr["ProductId"]);
                     if (dr["Price"] != null)
                     {
                         var v = dr["Price"];
@@ -357,21 +357,21 @@ namespace Garvirix.Forms
                         {
                             if (((decimal)v) > 0M)
                             {
-                                m.Price = (decimal)dr["Price"];
+                                item.Price = (decimal)dr["Price"];
                             }
                             else
                             {
-                                m.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
+                                item.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
                             }
                         }
                         else
                         {
-                            m.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
+                            item.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
                         }
                     }
                     else
                     {
-                        m.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
+                        item.Price = ApiClientV2.ProductListGet().Find(x => x.ProductId == (int)dr["ProductId"]).Cost;
                     }
 
 
@@ -388,7 +388,7 @@ namespace Garvirix.Forms
                     Selected = i;
                     var dr = gridView2.GetDataRow(i);
                     productId = (int)dr["ProductId"];
-                    var m = _toSupplie.FirstOrDefault(x => x.ProductId == (int)dr["ProductId"]);
+                    var item = _toSupplie.FirstOrDefault(x => x.ProductId == (int)dr["ProductId"]);
 
                     if (dr["Quantity"] != null)
                     {
@@ -397,21 +397,21 @@ namespace Garvirix.Forms
                         {
                             if (((decimal)v) > 0M)
                             {
-                                m.Quantity = (decimal)dr["Quantity"];
+                                item.Quantity = (decimal)dr["Quantity"];
                             }
                             else
                             {
-                                m.Quantity = 1.0M;
+                                item.Quantity = 1.0M;
                             }
                         }
                         else
                         {
-                            m.Quantity = 1.0M;
+                            item.Quantity = 1.0M;
                         }
                     }
                     else
                     {
-                        m.Quantity = 1M;
+                        item.Quantity = 1M;
                     }
                 }
                 FillItems(productId, Selected);
