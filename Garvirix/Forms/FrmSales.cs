@@ -44,7 +44,7 @@ namespace Garvirix.Forms
         /// Order matters here. The filters and the user combo must be filled before FillSales reads
         /// them, and the layouts are restored last, once the grids have data.
         /// </summary>
-        private void FrmSalesNew_Load(object sender, EventArgs e)
+        private void FrmSales_Load(object sender, EventArgs e)
         {
             Localizations.LocalizationHelper.ApplyLanguage(this);
             Text = Lang.Shitjet;
@@ -56,11 +56,10 @@ namespace Garvirix.Forms
             {
                 Height = Program.MaxHeight;
             }
-            // The form opens on today's interval. Item1 goes to the "from" editor and Item2 to the
-            // "to" editor.
-            var date = Program.GetDayInterval(DateTime.Today);
-            dtFrom.EditValue = date.Item1;
-            dtTo.EditValue = date.Item2;
+            // The form opens on today's interval.
+            var interval = Program.GetDayInterval(DateTime.Today);
+            dtFrom.EditValue = interval.from;
+            dtTo.EditValue = interval.to;
             Utils_OnGridViewFontSizeChanged();
             Program.OnGridViewFontSizeChanged += new FontSizeEventHandler(Utils_OnGridViewFontSizeChanged);
             // Only waiters lose the ability to edit quantities. Even when the column is editable,
@@ -171,11 +170,11 @@ namespace Garvirix.Forms
             {
                 foreach (var user in userList)
                 {
-                    allItem = new DevComboBoxItem(user.Username, user.UserId);
-                    cbxShitesRepo.Items.Add(allItem);
+                    var userItem = new DevComboBoxItem(user.Username, user.UserId);
+                    cbxShitesRepo.Items.Add(userItem);
                     if (user.UserId == userID)
                     {
-                        defaultItem = allItem;
+                        defaultItem = userItem;
                     }
                 }
             }
@@ -189,13 +188,13 @@ namespace Garvirix.Forms
         }
 
         /// <summary>
-        /// Rebuilds the status combo. "All" carries byte 0, so the filter sends (SaleStatus)0 when
+        /// Rebuilds the status combo. "All" carries byte 0, so the filter sends SaleStatus.None when
         /// no specific status is chosen. The other items carry the byte value of their SaleStatus.
         /// </summary>
         private void FillStatus()
         {
             CbxStatusRepo.Items.Clear();
-            var allItem = new DevComboBoxItem(Lang.All, (byte)0);
+            var allItem = new DevComboBoxItem(Lang.All, (byte)SaleStatus.None);
             CbxStatusRepo.Items.Add(allItem);
 
             CbxStatus.EditValue = allItem;
@@ -351,10 +350,10 @@ namespace Garvirix.Forms
         {
             foreach (var index in gridView1.GetSelectedRows())
             {
-                var dataRowView = gridView1.GetDataRow(index);
-                if (dataRowView != null)
+                var dataRow = gridView1.GetDataRow(index);
+                if (dataRow != null)
                 {
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     if (saleId > 0)
                     {
                         FillSaleDetails(saleId);
@@ -447,12 +446,12 @@ namespace Garvirix.Forms
                 foreach (var index in gridView1.GetSelectedRows())
                 {
                     // A group row has no data row and no sale to delete.
-                    var dataRowView = gridView1.GetDataRow(index);
-                    if (dataRowView == null)
+                    var dataRow = gridView1.GetDataRow(index);
+                    if (dataRow == null)
                     {
                         continue;
                     }
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     var result = ApiClientV2.SaleGet(saleId);
                     if (saleId > 0)
                     {
@@ -624,15 +623,15 @@ namespace Garvirix.Forms
             {
                 if (e.Column == CSasia)
                 {
-                    var dataRowView = gridView2.GetDataRow(e.RowHandle);
-                    if (dataRowView == null)
+                    var dataRow = gridView2.GetDataRow(e.RowHandle);
+                    if (dataRow == null)
                     {
                         return;
                     }
 
-                    var qty = (decimal)dataRowView["Quantity"];
-                    saleId = (long)dataRowView["SaleIdD"];
-                    var saleDetailId = (long)dataRowView["SaleDetails"];
+                    var qty = (decimal)dataRow["Quantity"];
+                    saleId = (long)dataRow["SaleIdD"];
+                    var saleDetailId = (long)dataRow["SaleDetails"];
 
                     var sale = ApiClientV2.SaleGet(saleId);
 
@@ -771,10 +770,10 @@ namespace Garvirix.Forms
             {
                 foreach (var index in gridView1.GetSelectedRows())
                 {
-                    var dataRowView = gridView1.GetDataRow(index);
-                    if (dataRowView != null)
+                    var dataRow = gridView1.GetDataRow(index);
+                    if (dataRow != null)
                     {
-                        var saleId = (long)dataRowView["SaleId"];
+                        var saleId = (long)dataRow["SaleId"];
                         if (saleId > 0)
                         {
                             var sale = ApiClientV2.SaleGet(saleId);
@@ -822,10 +821,10 @@ namespace Garvirix.Forms
         {
             foreach (var index in gridView1.GetSelectedRows())
             {
-                var dataRowView = gridView1.GetDataRow(index);
-                if (dataRowView != null)
+                var dataRow = gridView1.GetDataRow(index);
+                if (dataRow != null)
                 {
-                    var saleId = (long)dataRowView["SaleId"];
+                    var saleId = (long)dataRow["SaleId"];
                     if (saleId > 0)
                     {
                         if (DevExpress.XtraEditors.XtraMessageBox.Show(Lang.DeleteSales, Lang.FshirjeShitje, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -1774,7 +1773,7 @@ namespace Garvirix.Forms
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Shitjet";
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            Load += new System.EventHandler(FrmSalesNew_Load);
+            Load += new System.EventHandler(FrmSales_Load);
             ((System.ComponentModel.ISupportInitialize)ribbon).EndInit();
             ((System.ComponentModel.ISupportInitialize)dtFromRepo.CalendarTimeProperties).EndInit();
             ((System.ComponentModel.ISupportInitialize)dtFromRepo).EndInit();
