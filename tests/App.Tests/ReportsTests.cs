@@ -73,7 +73,7 @@ namespace Garvirix.Tests
             Assert.Equal("600 275 50 275", string.Join(" ", row.ItemArray));
             var file = SaveAs(() => Click(frm, "BtnExporto_ItemClick"), "fitimi.xlsx");
             Assert.Equal(new object[] { "Shitjet", "Shpenzime", "Kosto", "Fitimi", 600d, 50d, 275d, 275d }, XlsxRow(file, 1, 4).Concat(XlsxRow(file, 2, 4)));
-            PrintFromPreview(() => Click(frm, "BtnImport_ItemClick"), "Shpenzime", "600.00", "50.00", "275.00");
+            PrintFromPreview(() => Click(frm, "BtnPrint_ItemClick"), "Shpenzime", "600.00", "50.00", "275.00");
         }
 
         [Theory]

@@ -19,7 +19,7 @@ partial class FrmReportProfit
     private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit cbxToRepo;
     private DevExpress.XtraBars.BarButtonItem BtnRefresh;
     private DevExpress.XtraBars.BarButtonItem BtnExporto;
-    private DevExpress.XtraBars.BarButtonItem BtnImport;
+    private DevExpress.XtraBars.BarButtonItem BtnPrint;
     private DevExpress.XtraBars.Ribbon.RibbonPageGroup R2;
     private DevExpress.XtraEditors.PanelControl panelControl1;
     private DevExpress.XtraGrid.GridControl gridControl1;
@@ -70,7 +70,7 @@ partial class FrmReportProfit
             cbxToRepo = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             BtnRefresh = new DevExpress.XtraBars.BarButtonItem();
             BtnExporto = new DevExpress.XtraBars.BarButtonItem();
-            BtnImport = new DevExpress.XtraBars.BarButtonItem();
+            BtnPrint = new DevExpress.XtraBars.BarButtonItem();
             barStaticItem1 = new BarStaticItem();
             ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             R1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -108,7 +108,7 @@ partial class FrmReportProfit
             // 
             ribbon.AutoSizeItems = true;
             ribbon.ExpandCollapseItem.Id = 0;
-            ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbon.ExpandCollapseItem, cbxFrom, cbxTo, BtnRefresh, BtnExporto, BtnImport, barStaticItem1 });
+            ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbon.ExpandCollapseItem, cbxFrom, cbxTo, BtnRefresh, BtnExporto, BtnPrint, barStaticItem1 });
             ribbon.Location = new System.Drawing.Point(0, 0);
             ribbon.MaxItemId = 9;
             ribbon.Name = "ribbon";
@@ -184,14 +184,14 @@ partial class FrmReportProfit
             BtnExporto.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             BtnExporto.ItemClick += BtnExporto_ItemClick;
             // 
-            // BtnImport
+            // BtnPrint
             // 
-            BtnImport.Caption = "Printo";
-            BtnImport.Id = 7;
-            BtnImport.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("BtnImport.ImageOptions.SvgImage");
-            BtnImport.Name = "BtnImport";
-            BtnImport.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
-            BtnImport.ItemClick += BtnImport_ItemClick;
+            BtnPrint.Caption = "Printo";
+            BtnPrint.Id = 7;
+            BtnPrint.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("BtnPrint.ImageOptions.SvgImage");
+            BtnPrint.Name = "BtnPrint";
+            BtnPrint.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            BtnPrint.ItemClick += BtnPrint_ItemClick;
             // 
             // barStaticItem1
             // 
@@ -217,7 +217,7 @@ partial class FrmReportProfit
             // 
             R2.Alignment = DevExpress.XtraBars.Ribbon.RibbonPageGroupAlignment.Far;
             R2.ItemLinks.Add(BtnExporto);
-            R2.ItemLinks.Add(BtnImport);
+            R2.ItemLinks.Add(BtnPrint);
             R2.Name = "R2";
             R2.Text = "Export Tools";
             // 

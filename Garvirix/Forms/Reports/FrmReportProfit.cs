@@ -141,7 +141,7 @@ public partial class FrmReportProfit : RibbonForm
         }
     }
 
-    private void BtnImport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    private void BtnPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
         gridControl1.ShowPrintPreview();
     }
