@@ -95,7 +95,7 @@ namespace Garvirix.Forms.Reports
             ctSales.Titles.Clear();
             ctSales.Titles.Add(title);
 
-            var shfaqToporE = CbxType.GetDevComboBoxItem().AsInt();
+            var seriesType = CbxType.GetDevComboBoxItem().AsInt();
 
             // The server receives UTC bounds. Point dates are converted back to local time below,
             // so the axis matches the editors.
@@ -130,11 +130,11 @@ namespace Garvirix.Forms.Reports
             ctSales.Series.Clear();
             // The type codes come from FillTypes: 0 shows all four series, and 1–4 show one each.
             // Any other value leaves the chart empty.
-            if (shfaqToporE == 0) { ctSales.Series.Add(serXhiro); ctSales.Series.Add(serKosto); ctSales.Series.Add(serFitimi); ctSales.Series.Add(serNrFaturash); }
-            else if (shfaqToporE == 1) { ctSales.Series.Add(serXhiro); }
-            else if (shfaqToporE == 2) { ctSales.Series.Add(serKosto); }
-            else if (shfaqToporE == 3) { ctSales.Series.Add(serFitimi); }
-            else if (shfaqToporE == 4) { ctSales.Series.Add(serNrFaturash); }
+            if (seriesType == 0) { ctSales.Series.Add(serXhiro); ctSales.Series.Add(serKosto); ctSales.Series.Add(serFitimi); ctSales.Series.Add(serNrFaturash); }
+            else if (seriesType == 1) { ctSales.Series.Add(serXhiro); }
+            else if (seriesType == 2) { ctSales.Series.Add(serKosto); }
+            else if (seriesType == 3) { ctSales.Series.Add(serFitimi); }
+            else if (seriesType == 4) { ctSales.Series.Add(serNrFaturash); }
         }
         #endregion
 
