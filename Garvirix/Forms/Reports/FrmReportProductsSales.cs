@@ -215,7 +215,7 @@ namespace Garvirix.Forms.Reports
                     printFont = new Font("Verdana", 8, FontStyle.Regular, GraphicsUnit.Point);
                     printFontBold = new Font("Verdana", 8, FontStyle.Bold, GraphicsUnit.Point);
                     printFontBoldBig = new Font("Verdana", 11, FontStyle.Bold, GraphicsUnit.Point);
-                    printFontBrand = new Font("Calimbi", 15, FontStyle.Bold, GraphicsUnit.Point);
+                    printFontBrand = new Font("Calibri", 15, FontStyle.Bold, GraphicsUnit.Point);
                     printFontSmall = new Font("Verdana", 7, FontStyle.Regular, GraphicsUnit.Point);
                 }
                 else
@@ -223,7 +223,7 @@ namespace Garvirix.Forms.Reports
                     printFont = new Font("Verdana", 6, FontStyle.Regular, GraphicsUnit.Point);
                     printFontBold = new Font("Verdana", 6, FontStyle.Bold, GraphicsUnit.Point);
                     printFontBoldBig = new Font("Verdana", 9, FontStyle.Bold, GraphicsUnit.Point);
-                    printFontBrand = new Font("Calimbi", 12, FontStyle.Bold, GraphicsUnit.Point);
+                    printFontBrand = new Font("Calibri", 12, FontStyle.Bold, GraphicsUnit.Point);
                     printFontSmall = new Font("Verdana", 6, FontStyle.Regular, GraphicsUnit.Point);
                 }
 
