@@ -107,7 +107,7 @@ namespace Garvirix.Forms
                 return;
             }
             gbxTables.Controls.Clear();
-            SimpleButton button = new SimpleButton();
+            SimpleButton button;
             foreach (var table in TableCache.GetAll())
             {
                 button = new SimpleButton()
