@@ -45,7 +45,7 @@ namespace Garvirix.Forms.Reports
 			Program.OnGridViewFontSizeChanged += Utils_OnGridViewFontSizeChanged;
 
 			var dates = Program.GetDayInterval(DateTime.Today);
-			this.cbxDate.EditValue = dates.Item1;
+			this.cbxDate.EditValue = dates.from;
 			this.FillUsers();
 			this.LoadGridSettings();
 		}
